@@ -2,6 +2,7 @@
 //　線分情報クラス
 //------------------------
 using System.Windows.Forms;
+namespace WENKSI;
 
 /// <summary>
 /// Fixed-capacity store of line segments; slots are reused, and a slot whose flag is negative

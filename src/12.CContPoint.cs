@@ -2,6 +2,7 @@
 //　等高線通過点情報
 //---------------------
 using System;
+namespace WENKSI;
 
 public class CContPoint
 {

@@ -4,6 +4,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+namespace WENKSI;
 
 /// <summary>
 /// One soil block: pen and draw state, label point, water and material settings, sand-column

@@ -2,6 +2,7 @@
 //　最小Ｆ値情報クラス
 //---------------------------
 using System;
+namespace WENKSI;
 
 /// <summary>
 /// Holds the minimum safety factor found and the circle data that produced it.

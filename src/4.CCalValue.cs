@@ -2,6 +2,7 @@
 //　計算結果情報クラス
 //---------------------------
 using System;
+namespace WENKSI;
 
 /// <summary>
 /// One calculation result at a check point, plus its drawing state.

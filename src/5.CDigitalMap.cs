@@ -2,6 +2,7 @@
 //　計算結果クラス
 //----------------------
 using System;
+namespace WENKSI;
 
 /// <summary>
 /// Fixed-capacity list of calculation results, plus a yy-by-xx grid of ints used in the minimum

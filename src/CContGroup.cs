@@ -1,4 +1,5 @@
 using System;
+namespace WENKSI;
 /// <summary>
 /// Holds a growable array of contour polylines, each with its own Z height. Filled groups are
 /// 0..my_Count-1 and allocated slots are 0..my_MaxCount-1.

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using System.IO;
 using SENTINELLib;
+using WENKSI;
 
 	public static class HaspCheck
 	{

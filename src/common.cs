@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+namespace WENKSI;
 
 class GlobalObjects
 {
@@ -30,6 +31,17 @@ class GlobalObjects
     public static short recentcnt;                          // 最新ファイル登録件数
 
     public static string AppVer;
+
+    // WEnk_Inf.DispFlag の添字（配置メニューが表示をONにする項目）
+    public const int FF_DSP_MENU_KEY_DEF = 3;       // 境界線
+    public const int FF_DSP_MENU_KEY_VIEW = 7;      // ブロック
+    public const int FF_DSP_MENU_FRAME = 8;         // 作図枠
+    public const int FF_DSP_MENU_ANALY_SET = 9;     // 円弧中心領域
+    public const int FF_DSP_MENU_ANALY = 10;        // 円弧等
+    public const int FF_DSP_MENU_KEY_SET = 11;      // 土質強度
+    public const int FF_DSP_MENU_LOAD_LOAD = 12;    // 上載荷重
+    public const int FF_DSP_MENU_LOAD_PoreP = 13;   // 水圧
+    public const int FF_DSP_MENU_LOAD_MAT = 16;     // 矢板受働土圧
 
     /// <summary>
     ///　文字列をdouble型に変換
@@ -744,6 +756,9 @@ class GlobalObjects
         }
     }
 }
+public enum PenStyles { PS_SOLID = 0 }
+public enum drawingMode { R2_XORPEN = 7 }
+
 public class GDI
 {
     [System.Runtime.InteropServices.DllImport("gdi32.dll")]
@@ -752,7 +767,7 @@ public class GDI
         int x3, int y3, int x4, int y4);
 
     [System.Runtime.InteropServices.DllImport("gdi32.dll")]
-    internal static extern IntPtr MoveToEx(IntPtr hdc, int x, int y, int oldp);
+    internal static extern IntPtr MoveToEx(IntPtr hdc, int x, int y, IntPtr oldp);
 
     [System.Runtime.InteropServices.DllImport("gdi32.dll")]
     internal static extern bool LineTo(IntPtr hdc, int x, int y);

@@ -10,8 +10,6 @@ namespace WENKSI
 {
 	public partial class MainFrm : Form
 	{
-        public CWEnk_Inf WEnk_Inf;
-        public CBlock Block;
 
         /// <summary>
         /// Writes one label per soil block whose draw point lies inside

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using GARDENIALicense2;
 
 namespace WENKSI {
     public partial class MainFrm : System.Windows.Forms.Form {

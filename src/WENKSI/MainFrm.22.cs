@@ -11,18 +11,6 @@ namespace WENKSI
     /// </summary>
     public partial class MainFrm : System.Windows.Forms.Form
     {
-    	public CWEnk_Inf WEnk_Inf; //斜面安定計算情報
-    	public CYaita_Inf Yaita_Inf; //自立式鋼矢板残留水位計算情報
-    	public CGamen Gamen; //画面倍率クラス
-      	public CSokuten Sokuten; //測点クラス
-      	public CLine Line; //線分クラス
-      	public CBlock Block; //ブロッククラス
-    	public string Data_FilePath; //ファイルパス名
-        private XYTBL XYDlg; //座標一覧表画面
-        public System.Windows.Forms.PictureBox pictureBox1;
-        public System.Windows.Forms.HScrollBar hScrollBar1;
-        public System.Windows.Forms.VScrollBar vScrollBar1;
-        public System.Windows.Forms.Panel picpanel;
 
         #region Precheck用
 

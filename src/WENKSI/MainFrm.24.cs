@@ -1,4 +1,3 @@
-using AECLicense;
 using System;
 using System.Data;
 using System.Drawing;

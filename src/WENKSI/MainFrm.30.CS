@@ -3,7 +3,6 @@ using System.IO;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using WenkFileIo;
 using Microsoft.Win32;
 
 namespace WENKSI

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AEC.Drawing;
-using AEC.Statistic;
-using AEC.CadLib;
 
 namespace WENKSI
 {

@@ -88,14 +88,5 @@ namespace WENKSI
             System.Environment.CurrentDirectory = strBaseDir;
 
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

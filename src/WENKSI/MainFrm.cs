@@ -182,10 +182,6 @@ namespace WENKSI
         private double P_y0;
         private double P_xb;
         private double P_yb;
-        /// <summary>
-        /// Components added to this container are disposed when the container is disposed.
-        /// </summary>
-        private IContainer components;
         private MenuStrip menuStrip1;
         /// <summary>
         /// C# accepts Japanese letters in identifiers. A renamed field has to be renamed everywhere

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 
-using CrossCheck;
 
 namespace WENKSI
 {
@@ -251,7 +250,7 @@ namespace WENKSI
         private void 計算書印刷ToolStripMenuItem_Click(Object sender, EventArgs e)
         {
             //印刷の確認
-            short Answer = ProtectCPP.check_key(2);
+            int Answer = ProtectCPP.check_key(2);
             if(Answer < 0)
             {
                 if(ProtectValues.ProtectType != 2 && ProtectValues.ProtectType != 99)
@@ -670,7 +669,6 @@ namespace WENKSI
             pictureBox1.Refresh();
         }
 
-        CPointF centPF = new CPointF();
         #endregion
 
         //================================================================================

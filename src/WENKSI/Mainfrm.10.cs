@@ -8,19 +8,8 @@ namespace WENKSI
 	/// Form that triangulates the elevation grid, traces contour polylines from the triangles and
 	/// keeps height-label positions across recalculation.
 	/// </summary>
-	public class MainFrm : Form
+	public partial class MainFrm : Form
 	{
-    public CWEnk_Inf WEnk_Inf;
-    public CDigitalMap DigitalMap;
-    public CContPara ContPara;
-    public CContGroup ContGroup;
-    public CTriLine TriLine;
-    public CContHgtPos ContHgtPos;
-    public int TriNo;
-    public int[,] TriNum;
-    public int[,] TriPnt;
-    public float[] TriZMin;
-    public float[] TriZMax;
 
     /// <summary>
     /// Rounds aa to WEnk_Inf.DrawKeta[kk] decimal places, or 3 places when kk is outside 0..7.
