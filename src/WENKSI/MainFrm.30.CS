@@ -731,6 +731,22 @@ namespace WENKSI
         }
         private void printPreviewDialog1_Load(object sender, EventArgs e)
         {
+            ToolBar tb = printPreviewDialog1.Controls[0] as ToolBar;   // Mono のプレビューはToolBar
+            if (tb != null)
+            {
+                if (PreviewNewLoad == true)
+                {
+                    ToolBarButton tbtn = new ToolBarButton();
+                    tbtn.ImageIndex = tb.Buttons[0].ImageIndex;
+                    tbtn.ToolTipText = tb.Buttons[0].ToolTipText;
+                    tb.Buttons.RemoveAt(0);
+                    tb.Buttons.Insert(0, tbtn);
+                    tb.ButtonClick += (s, a) => { if (a.Button == tbtn) printerselectAndPrint(s, null); };
+                    PreviewNewLoad = false;
+                }
+                tb.Buttons[0].Enabled = (ProtectValues.venvtype != 0) ? true : false;
+                return;
+            }
             ToolStrip ts = printPreviewDialog1.Controls[1] as ToolStrip;
             if (PreviewNewLoad == true)
             {

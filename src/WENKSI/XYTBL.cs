@@ -138,7 +138,7 @@ public partial class XYTBL : Form
         // Sels_Pno use the same index.
         Rectangle bounds = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, dgvSokuten.RowHeadersWidth, e.RowBounds.Height);
         bounds.Inflate(-2, -2);
-        TextRenderer.DrawText(e.Graphics, e.RowIndex.ToString(), e.InheritedRowStyle.Font, bounds, e.InheritedRowStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+        TextRenderer.DrawText(e.Graphics, e.RowIndex.ToString(), (e.InheritedRowStyle.Font ?? ((DataGridView)sender).Font), bounds, e.InheritedRowStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
     }
 
     private void dgvSokuten_CellEndEdit(object sender, DataGridViewCellEventArgs e)

@@ -260,7 +260,7 @@ public class YaitaJkn : Form
 		rctTarget.Inflate(-2, -2);
 
 		//インデックスを右寄せ・中央で描画
-		TextRenderer.DrawText(e.Graphics, (e.RowIndex).ToString(), e.InheritedRowStyle.Font, rctTarget, e.InheritedRowStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+		TextRenderer.DrawText(e.Graphics, (e.RowIndex).ToString(), (e.InheritedRowStyle.Font ?? ((DataGridView)sender).Font), rctTarget, e.InheritedRowStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
 
 	}
 
