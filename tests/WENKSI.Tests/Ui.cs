@@ -1,0 +1,126 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WENKSI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WENKSI.Tests
+{
+    /// <summary>
+    /// Drives the program as its menus do: calls MainFrm's private handlers and answers the modal
+    /// dialogs and message boxes they open.
+    /// </summary>
+    static class Ui
+    {
+        public const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>The program's folder, as Main sets it.</summary>
+        public static string SysPath
+        {
+            get
+            {
+                GlobalObjects.gSysPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+                Environment.CurrentDirectory = GlobalObjects.gSysPath;
+                return GlobalObjects.gSysPath;
+            }
+        }
+
+        /// <summary>MainFrm as Main creates it, shown so that its Load runs.</summary>
+        public static MainFrm Start()
+        {
+            _ = SysPath;
+            var frm = new MainFrm();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            Type t = o as Type ?? o.GetType();
+            object target = o is Type ? null : o;
+            FieldInfo f = t.GetField(name, All);
+            if (f != null)
+                return (T)f.GetValue(target);
+            return (T)t.GetProperty(name, All).GetValue(target);
+        }
+
+        public static void Set(object o, string name, object value)
+        {
+            Type t = o as Type ?? o.GetType();
+            t.GetField(name, All).SetValue(o is Type ? null : o, value);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            Type t = o as Type ?? o.GetType();
+            MethodInfo m = t.GetMethods(All).First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            try
+            {
+                return m.Invoke(o is Type ? null : o, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>Runs a menu handler (sender, EventArgs) by its name.</summary>
+        public static void Click(MainFrm frm, string handler)
+        {
+            Call(frm, handler, Get<object>(frm, handler.Substring(0, handler.LastIndexOf('_'))), EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Answers every modal form that opens while <paramref name="run"/> runs: a form of type T
+        /// goes to <paramref name="answer"/>; a message box is closed with its first button and its
+        /// text is kept in the returned list.
+        /// </summary>
+        public static System.Collections.Generic.List<string> Answer<T>(Action run, Func<T, DialogResult> answer) where T : Form
+        {
+            var messages = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!f.Visible || !f.Modal || f.Tag as string == "answered")
+                        continue;
+                    if (f is T t)
+                    {
+                        f.Tag = "answered";
+                        f.DialogResult = answer(t);
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        f.Tag = "answered";
+                        messages.Add(string.Join("\n", Texts(f)));
+                        Button b = ((Button[])f.GetType().GetField("buttons", All).GetValue(f)).FirstOrDefault(x => x != null);
+                        if (b != null) b.PerformClick(); else f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try { run(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return messages;
+        }
+
+        public static System.Collections.Generic.List<string> Answer(Action run)
+        {
+            return Answer<MessageBoxLess>(run, f => DialogResult.Cancel);
+        }
+
+        static System.Collections.Generic.IEnumerable<string> Texts(Form f)
+        {
+            yield return f.Text;
+            yield return f.GetType().GetField("msgbox_text", All).GetValue(f) as string;
+        }
+
+        sealed class MessageBoxLess : Form { }
+    }
+}
