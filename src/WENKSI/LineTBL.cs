@@ -193,8 +193,9 @@ namespace WENKSI
 			                            dgvLine.RowHeadersWidth, e.RowBounds.Height);
 			r.Inflate(-2,-2);
 			// Shows the zero-based row index, which is the same number the warning messages use.
-			TextRenderer.DrawText(e.Graphics, (e.RowIndex).ToString(), (e.InheritedRowStyle.Font ?? ((DataGridView)sender).Font), r,
-			                      e.InheritedRowStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+			DataGridViewCellStyle style = (e.InheritedRowStyle.Font != null) ? e.InheritedRowStyle : ((DataGridView)sender).DefaultCellStyle;	// Mono: InheritedRowStyle は空
+			TextRenderer.DrawText(e.Graphics, (e.RowIndex).ToString(), style.Font, r,
+			                      style.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
 		}
 		void dgvLine_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{

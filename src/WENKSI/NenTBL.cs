@@ -248,7 +248,8 @@ namespace WENKSI
             Rectangle rect = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, this.dgvNenXY.RowHeadersWidth, e.RowBounds.Height);
             rect.Inflate(-2, -2);
             // Numbers are the zero-based row index, so the first row shows 0.
-            TextRenderer.DrawText(e.Graphics, e.RowIndex.ToString(), (e.InheritedRowStyle.Font ?? ((DataGridView)sender).Font), rect, e.InheritedRowStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+            DataGridViewCellStyle style = (e.InheritedRowStyle.Font != null) ? e.InheritedRowStyle : ((DataGridView)sender).DefaultCellStyle;	// Mono: InheritedRowStyle は空
+            TextRenderer.DrawText(e.Graphics, e.RowIndex.ToString(), style.Font, rect, style.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
         }
 
         private void dgvNenXY_CellEndEdit(object sender, DataGridViewCellEventArgs e)

@@ -138,7 +138,8 @@ public partial class XYTBL : Form
         // Sels_Pno use the same index.
         Rectangle bounds = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, dgvSokuten.RowHeadersWidth, e.RowBounds.Height);
         bounds.Inflate(-2, -2);
-        TextRenderer.DrawText(e.Graphics, e.RowIndex.ToString(), (e.InheritedRowStyle.Font ?? ((DataGridView)sender).Font), bounds, e.InheritedRowStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+        DataGridViewCellStyle style = (e.InheritedRowStyle.Font != null) ? e.InheritedRowStyle : ((DataGridView)sender).DefaultCellStyle;	// Mono: InheritedRowStyle は空
+        TextRenderer.DrawText(e.Graphics, e.RowIndex.ToString(), style.Font, bounds, style.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
     }
 
     private void dgvSokuten_CellEndEdit(object sender, DataGridViewCellEventArgs e)

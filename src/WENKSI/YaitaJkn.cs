@@ -260,7 +260,8 @@ public class YaitaJkn : Form
 		rctTarget.Inflate(-2, -2);
 
 		//インデックスを右寄せ・中央で描画
-		TextRenderer.DrawText(e.Graphics, (e.RowIndex).ToString(), (e.InheritedRowStyle.Font ?? ((DataGridView)sender).Font), rctTarget, e.InheritedRowStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+		DataGridViewCellStyle style = (e.InheritedRowStyle.Font != null) ? e.InheritedRowStyle : ((DataGridView)sender).DefaultCellStyle;	// Mono: InheritedRowStyle は空
+		TextRenderer.DrawText(e.Graphics, (e.RowIndex).ToString(), style.Font, rctTarget, style.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
 
 	}
 
