@@ -39,6 +39,14 @@ namespace WENKSI.Tests
             return frm;
         }
 
+        /// <summary>MainFrm with the test section opened as ファイル → 開く opens it.</summary>
+        public static MainFrm Open(string name = "section.sdw")
+        {
+            MainFrm frm = Start();
+            Assert.True((bool)Call(frm, "OpenDocument1", Path.Combine(SysPath, "data", name), 0));
+            return frm;
+        }
+
         public static T Get<T>(object o, string name)
         {
             Type t = o as Type ?? o.GetType();
