@@ -85,10 +85,10 @@ namespace WENKSI.Tests
 
         /// <summary>
         /// Answers every modal form that opens while <paramref name="run"/> runs: a form of type T
-        /// goes to <paramref name="answer"/>; a message box is closed with its first button and its
-        /// text is kept in the returned list.
+        /// goes to <paramref name="answer"/>; a message box is answered with
+        /// <paramref name="reply"/> and its text is kept in the returned list.
         /// </summary>
-        public static System.Collections.Generic.List<string> Answer<T>(Action run, Func<T, DialogResult> answer) where T : Form
+        public static System.Collections.Generic.List<string> Answer<T>(Action run, Func<T, DialogResult> answer, DialogResult reply = DialogResult.OK) where T : Form
         {
             var messages = new System.Collections.Generic.List<string>();
             var timer = new Timer { Interval = 50 };
@@ -107,8 +107,7 @@ namespace WENKSI.Tests
                     {
                         f.Tag = "answered";
                         messages.Add(string.Join("\n", Texts(f)));
-                        Button b = ((Button[])f.GetType().GetField("buttons", All).GetValue(f)).FirstOrDefault(x => x != null);
-                        if (b != null) b.PerformClick(); else f.Close();
+                        f.DialogResult = reply;
                     }
                 }
             };
@@ -118,9 +117,9 @@ namespace WENKSI.Tests
             return messages;
         }
 
-        public static System.Collections.Generic.List<string> Answer(Action run)
+        public static System.Collections.Generic.List<string> Answer(Action run, DialogResult reply = DialogResult.OK)
         {
-            return Answer<MessageBoxLess>(run, f => DialogResult.Cancel);
+            return Answer<MessageBoxLess>(run, f => DialogResult.Cancel, reply);
         }
 
         static System.Collections.Generic.IEnumerable<string> Texts(Form f)
