@@ -236,12 +236,14 @@ namespace WENKSI
 		void dgvLine_RowEnter(object sender, DataGridViewCellEventArgs e)
 		{
 			// 現在の行にカーソル
+			if (Owner == null) return;	// Mono: 親フォームの破棄中、Owner が外れてから呼ばれる
 			((MainFrm)Owner).Sels_Lno[e.RowIndex] = 1;
 			((MainFrm)Owner).pictureBox1.Refresh();
 		}
 		void dgvLine_RowLeave(object sender, DataGridViewCellEventArgs e)
 		{
 			// 現在の行のカーソルを解除
+			if (Owner == null) return;	// Mono: 親フォームの破棄中、Owner が外れてから呼ばれる
 			((MainFrm)Owner).Sels_Lno[e.RowIndex] = 0;
 			((MainFrm)Owner).pictureBox1.Refresh();
 		}

@@ -196,12 +196,14 @@ public partial class XYTBL : Form
 
     private void dgvSokuten_RowEnter(object sender, DataGridViewCellEventArgs e)
     {
+        if (base.Owner == null) return;	// Mono: 親フォームの破棄中、Owner が外れてから呼ばれる
         ((MainFrm)base.Owner).Sels_Pno[e.RowIndex] = 1;
         ((MainFrm)base.Owner).pictureBox1.Refresh();
     }
 
     private void dgvSokuten_RowLeave(object sender, DataGridViewCellEventArgs e)
     {
+        if (base.Owner == null) return;	// Mono: 親フォームの破棄中、Owner が外れてから呼ばれる
         ((MainFrm)base.Owner).Sels_Pno[e.RowIndex] = 0;
         ((MainFrm)base.Owner).pictureBox1.Refresh();
     }

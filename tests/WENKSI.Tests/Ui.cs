@@ -51,7 +51,7 @@ namespace WENKSI.Tests
         {
             Type t = o as Type ?? o.GetType();
             object target = o is Type ? null : o;
-            FieldInfo f = t.GetField(name, All);
+            FieldInfo f = Field(t, name);
             if (f != null)
                 return (T)f.GetValue(target);
             return (T)t.GetProperty(name, All).GetValue(target);
@@ -60,20 +60,30 @@ namespace WENKSI.Tests
         public static void Set(object o, string name, object value)
         {
             Type t = o as Type ?? o.GetType();
-            t.GetField(name, All).SetValue(o is Type ? null : o, value);
+            Field(t, name).SetValue(o is Type ? null : o, value);
+        }
+
+        static FieldInfo Field(Type t, string name)
+        {
+            for (; t != null; t = t.BaseType)
+                if (t.GetField(name, All) is FieldInfo f) return f;
+            return null;
         }
 
         public static object Call(object o, string name, params object[] args)
         {
             Type t = o as Type ?? o.GetType();
-            MethodInfo m = t.GetMethods(All).First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            MethodInfo m = null;
+            for (; m == null; t = t.BaseType)
+                m = t.GetMethods(All).FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length);
             try
             {
                 return m.Invoke(o is Type ? null : o, args);
             }
             catch (TargetInvocationException e)
             {
-                throw e.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
             }
         }
 
@@ -86,14 +96,24 @@ namespace WENKSI.Tests
         /// <summary>
         /// Answers every modal form that opens while <paramref name="run"/> runs: a form of type T
         /// goes to <paramref name="answer"/>; a message box is answered with
-        /// <paramref name="reply"/> and its text is kept in the returned list.
+        /// <paramref name="reply"/> and its text is kept in the returned list; a file dialog is
+        /// answered with <paramref name="file"/>. An answer of None leaves closing to the form.
         /// </summary>
-        public static System.Collections.Generic.List<string> Answer<T>(Action run, Func<T, DialogResult> answer, DialogResult reply = DialogResult.OK) where T : Form
+        public static System.Collections.Generic.List<string> Answer<T>(Action run, Func<T, DialogResult> answer, DialogResult reply = DialogResult.OK, string file = null) where T : Form
         {
             var messages = new System.Collections.Generic.List<string>();
             var timer = new Timer { Interval = 50 };
+            DateTime limit = DateTime.Now.AddSeconds(60);
             timer.Tick += (s, e) =>
             {
+                if (DateTime.Now > limit)
+                {
+                    // A form left open would stop the run: close every modal form and say so.
+                    messages.Add("timeout");
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToArray())
+                        f.DialogResult = DialogResult.Cancel;
+                    return;
+                }
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
                     if (!f.Visible || !f.Modal || f.Tag as string == "answered")
@@ -101,7 +121,15 @@ namespace WENKSI.Tests
                     if (f is T t)
                     {
                         f.Tag = "answered";
-                        f.DialogResult = answer(t);
+                        DialogResult r = answer(t);
+                        if (r != DialogResult.None) f.DialogResult = r;
+                    }
+                    else if (f.GetType().Name == "DialogForm" && file != null)
+                    {
+                        f.Tag = "answered";
+                        object dialog = f.GetType().GetField("owner", All).GetValue(f);
+                        Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                        Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
                     }
                     else if (f.GetType().Name == "MessageBoxForm")
                     {
@@ -117,9 +145,9 @@ namespace WENKSI.Tests
             return messages;
         }
 
-        public static System.Collections.Generic.List<string> Answer(Action run, DialogResult reply = DialogResult.OK)
+        public static System.Collections.Generic.List<string> Answer(Action run, DialogResult reply = DialogResult.OK, string file = null)
         {
-            return Answer<MessageBoxLess>(run, f => DialogResult.Cancel, reply);
+            return Answer<MessageBoxLess>(run, f => DialogResult.Cancel, reply, file);
         }
 
         static System.Collections.Generic.IEnumerable<string> Texts(Form f)
