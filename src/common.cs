@@ -707,7 +707,7 @@ class GlobalObjects
 
         foreach (System.Drawing.Printing.PaperSize psize in printDocument1.PrinterSettings.PaperSizes)
         {
-            if (psize.Kind == pkind)
+            if (psize.Kind == pkind || psize.PaperName.StartsWith(pkind.ToString()))   // Mono lists CUPS's ISO sizes as Custom
             {
                 printDocument1.DefaultPageSettings.PaperSize = psize;
                 printDocument1.DefaultPageSettings.Landscape = true;

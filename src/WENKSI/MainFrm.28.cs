@@ -266,6 +266,10 @@ namespace WENKSI
 
 		private void MainFrm_Shown(object sender, System.EventArgs e)
 		{
+			// Mono: no Resize follows the status bar added after InitializeComponent (the form keeps its
+			// designed size), so the picture box would cover the horizontal scroll bar
+			ScrollBar_SizeChange();
+			PictureBox_SizeChange();
 		}
 		#endregion
 

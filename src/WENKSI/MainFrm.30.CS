@@ -346,9 +346,10 @@ namespace WENKSI
         // 拡大マウスホイール
         private void MainFrm_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            int p_x = e.X;
+            Point mp = PointToClient(MousePosition);  // Mono: e.X/e.Y are relative to the control under the pointer, not to the form
+            int p_x = mp.X;
             p_x -= this.pictureBox1.Location.X;
-            int p_y = e.Y;
+            int p_y = mp.Y;
             p_y -= this.pictureBox1.Location.Y;
 
             // スケールで変更された座標(計算座標を求めるため)--------
@@ -409,7 +410,7 @@ namespace WENKSI
             if (e.Type == ScrollEventType.ThumbTrack || e.Type == ScrollEventType.ThumbPosition)
             {
                 hScrollFlag = true;
-                hScrollValue = e.OldValue;
+                hScrollValue = hScrollBar1.Value;   // Mono: e.OldValue is -1
             }
             else
             {
@@ -448,7 +449,7 @@ namespace WENKSI
             if (e.Type == ScrollEventType.ThumbTrack || e.Type == ScrollEventType.ThumbPosition)
             {
                 vScrollFlag = true;
-                vScrollValue = e.OldValue;
+                vScrollValue = vScrollBar1.Value;   // Mono: e.OldValue is -1
             }
             else
             {
@@ -739,8 +740,7 @@ namespace WENKSI
                     ToolBarButton tbtn = new ToolBarButton();
                     tbtn.ImageIndex = tb.Buttons[0].ImageIndex;
                     tbtn.ToolTipText = tb.Buttons[0].ToolTipText;
-                    tb.Buttons.RemoveAt(0);
-                    tb.Buttons.Insert(0, tbtn);
+                    tb.Buttons[0] = tbtn;   // Mono の Insert はボタンをToolBarに付けない（大きさ0で表示されない）
                     tb.ButtonClick += (s, a) => { if (a.Button == tbtn) printerselectAndPrint(s, null); };
                     PreviewNewLoad = false;
                 }
@@ -798,7 +798,7 @@ namespace WENKSI
             // 余白を指定した場合
             if (WEnk_Inf.MarginLeft > bounds.X && WEnk_Inf.MarginRight > bounds.X && WEnk_Inf.MarginBottom > bounds.Y && WEnk_Inf.MarginTop > bounds.Y)
             {
-                ScreenRecF = new RectangleF(0, 0, (float)(e.PageSettings.Bounds.Width * 0.254), (float)(e.PageSettings.Bounds.Height * 0.254));
+                ScreenRecF = new RectangleF(0, 0, (float)(e.PageBounds.Width * 0.254), (float)(e.PageBounds.Height * 0.254));   // Mono's PageSettings.Bounds leaves out the margins
                 if (PAction != PrintAction.PrintToPreview)
                 {
                     e.Graphics.TranslateTransform(-bounds.X, -bounds.Y);
