@@ -853,6 +853,7 @@ namespace WENKSI
             this.rdoSunaType4.TabStop = true;
             this.rdoSunaType4.Text = "５式";
             this.rdoSunaType4.UseVisualStyleBackColor = true;
+            this.rdoSunaType4.CheckedChanged += new System.EventHandler(this.rdoSunaType_CheckedChanged);
             // 
             // rdoSunaType3
             // 

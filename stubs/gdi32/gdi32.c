@@ -17,6 +17,12 @@ extern int GdipDrawArcI(GpGraphics *g, GpPen *pen, int x, int y, int w, int h, f
 extern int GdipCreateSolidFill(uint32_t argb, GpBrush **brush);
 extern int GdipDeleteBrush(GpBrush *brush);
 extern int GdipFillRectangleI(GpGraphics *g, GpBrush *brush, int x, int y, int w, int h);
+extern int GdipGetDC(GpGraphics *g, void **hdc);
+extern int GdipReleaseDC(GpGraphics *g, void *hdc);
+
+/* libgdiplus refuses to draw (ObjectBusy) while the Graphics' HDC is out: each call below
+   hands the HDC back for its drawing and takes it again, so ReleaseHdc still pairs. */
+#define UNBUSY(hdc, call) do { void *dc_; GdipReleaseDC(hdc, hdc); call; GdipGetDC(hdc, &dc_); } while (0)
 
 #define R2_COPYPEN 13
 static int rop = R2_COPYPEN;
@@ -67,7 +73,7 @@ void *MoveToEx(void *hdc, int x, int y, void *oldp)
 int LineTo(void *hdc, int x, int y)
 {
 	if (rop == R2_COPYPEN && current_pen)
-		GdipDrawLineI(hdc, current_pen, cur_x, cur_y, x, y);
+		UNBUSY(hdc, GdipDrawLineI(hdc, current_pen, cur_x, cur_y, x, y));
 	cur_x = x;
 	cur_y = y;
 	return 1;
@@ -83,7 +89,7 @@ int Arc(void *hdc, int x1, int y1, int x2, int y2, int x3, int y3, int x4, int y
 	if (sweep == 0.0)
 		sweep = 360.0;
 	if (rop == R2_COPYPEN && current_pen)
-		GdipDrawArcI(hdc, current_pen, x1, y1, x2 - x1, y2 - y1, (float)a1, (float)-sweep);
+		UNBUSY(hdc, GdipDrawArcI(hdc, current_pen, x1, y1, x2 - x1, y2 - y1, (float)a1, (float)-sweep));
 	return 1;
 }
 
@@ -92,7 +98,7 @@ int SetPixelV(void *hdc, int x, int y, int colorref)
 	GpBrush *brush = 0;
 	if (GdipCreateSolidFill(argb(colorref), &brush) != 0)
 		return 0;
-	GdipFillRectangleI(hdc, brush, x, y, 1, 1);
+	UNBUSY(hdc, GdipFillRectangleI(hdc, brush, x, y, 1, 1));
 	GdipDeleteBrush(brush);
 	return 1;
 }
