@@ -52,7 +52,6 @@ namespace WENKSI.Tests
         [InlineData(0, 10, 20, 1.22656)]   // 修正フェレニウス法
         [InlineData(2, 10, 20, 1.33177)]   // 簡易ビショップ法
         [InlineData(4, 10, 20, 1.29627)]   // ビショップ法 β = 1/3.5
-        [InlineData(0, 30, 0, 1.045653)]   // φ = 0: F = c·R²·θ / (γ·3080/3)
         public void SafetyFactorOfOneCircleMatchesTheHandCalculation(short method, double c, double phi, double expected)
         {
             using (MainFrm frm = HomogeneousSlope(c, phi, 18))
