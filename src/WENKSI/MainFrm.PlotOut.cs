@@ -244,17 +244,23 @@ namespace WENKSI
 			DxfXY(f, 11, xb, yb);
 		}
 
+		// 印刷用ファイルの作図レコードを読み込む（読めなければ知らせる）
+		private bool PltLoad(string kind)
+		{
+			if (MySerialize(PltFileName()))
+				return true;
+			MessageBox.Show("印刷ファイル[" + PltFileName() + "]を読み込めません。", kind, MessageBoxButtons.OK);
+			return false;
+		}
+
 		/// <summary>
 		/// 印刷用ファイルを読み込み、作図レコードを DXF(R12 形式, 文字は Shift_JIS)で書く。
 		/// 座標は用紙上の mm。
 		/// </summary>
 		private void Put_Dxf(string PathName)
 		{
-			if (MySerialize(PltFileName()) == false)
-			{
-				MessageBox.Show("印刷ファイル[" + PltFileName() + "]を読み込めません。", "DXF", MessageBoxButtons.OK);
+			if (PltLoad("DXF") == false)
 				return;
-			}
 			try
 			{
 				using (StreamWriter f = new StreamWriter(PathName, false, Encoding.GetEncoding("Shift_JIS")))
@@ -388,11 +394,8 @@ namespace WENKSI
 		/// </summary>
 		private void Put_Bfo(string PathName)
 		{
-			if (MySerialize(PltFileName()) == false)
-			{
-				MessageBox.Show("印刷ファイル[" + PltFileName() + "]を読み込めません。", "BFO", MessageBoxButtons.OK);
+			if (PltLoad("BFO") == false)
 				return;
-			}
 			try
 			{
 				using (StreamWriter f = new StreamWriter(PathName, false, Encoding.GetEncoding("Shift_JIS")))
