@@ -84,23 +84,13 @@ namespace WENKSI
 		/// <summary>
 		/// コンター数値の配置。線分 (xa,ya)-(xb,yb) の中央に nmoji 文字（1文字 wmoji 幅）を
 		/// 置くときの文字の左下位置と角度(度)を返す。dl は線分に直交する方向のずれ
-		/// （負で下へ）。用紙座標（上向き Y）版の GlobalObjects.p_contdrw と同じ計算で、
-		/// dat と idt は使わない。
+		/// （負で下へ）。画面用の GlobalObjects.p_contdrw を用紙座標（上向き Y）で使う。
 		/// </summary>
 		private void p_cntdrw(double xa, double ya, double xb, double yb, double dat, int idt,
 			int nmoji, double wmoji, double dl, out double xk, out double yk, out double rd)
 		{
-			double rr, ra, rb, td;
-
-			rr = (Math.Sqrt((xb - xa) * (xb - xa) + (yb - ya) * (yb - ya)) - nmoji * wmoji) / 2;	// 文字の前の余り
-			ra = 0;
-			rb = 0;
-			if (Math.Abs(xa - xb) > 1E-10 || Math.Abs(ya - yb) > 1E-10) ra = Math.Atan2(yb - ya, xb - xa);
-			if (Math.Abs(dl) > 1E-10 || Math.Abs(rr) > 1E-10) rb = Math.Atan2(dl, rr);
-			td = Math.Sqrt(dl * dl + rr * rr);
-			xk = xa + td * Math.Cos(ra + rb);
-			yk = ya + td * Math.Sin(ra + rb);
-			rd = ra * 180 / Math.PI;
+			GlobalObjects.p_contdrw(xa, -ya, xb, -yb, dat, idt, nmoji * wmoji, dl, out xk, out yk, out rd);
+			yk = -yk;
 		}
 
 		/************************************************************************************/
