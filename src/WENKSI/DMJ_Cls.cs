@@ -143,7 +143,15 @@ namespace WENKSI
 
         public CSokutenZokusei GetCopy(int pn)
         {
-            return Point[pn].Clone();
+            CSokutenZokusei src = Point[pn];
+            CSokutenZokusei cp = new CSokutenZokusei();
+            cp.SetPoint(src.GetPoint());
+            cp.SetPenNo(src.GetPenNo());
+            for (int i = 0; i < src.GetLineCnt(); i++)
+            {
+                cp.SetLineNo(src.GetLineNo(i));
+            }
+            return cp;
         }
 
         public void SetCopy(int pn, CSokutenZokusei pz)
