@@ -272,10 +272,10 @@ namespace WENKSI
 							else {
 								jyuten = wpP1[jj];
 							}
-							// A point is appended only when both x and y differ from the last kept
+							// A point is appended only when x or y differs from the last kept
 							// point by more than 0.001.
 							if (Math.Abs (pt2[poinN1[ncnt-1]].x - pt2[jonen].x) > 0.001
-								&& Math.Abs (pt2[poinN1[ncnt-1]].y - pt2[jonen].y) > 0.001) {
+								|| Math.Abs (pt2[poinN1[ncnt-1]].y - pt2[jonen].y) > 0.001) {
 								poinN1[ncnt] = jonen;
 								ncnt++;
 								if (ncnt > ptn+1) {
@@ -285,7 +285,7 @@ namespace WENKSI
 						}
 						else {
 							if (Math.Abs (pt2[poinN1[ncnt-1]].x - pt2[jyuten].x) > 0.001
-								&& Math.Abs (pt2[poinN1[ncnt-1]].y - pt2[jyuten].y) > 0.001) {
+								|| Math.Abs (pt2[poinN1[ncnt-1]].y - pt2[jyuten].y) > 0.001) {
 								poinN1[ncnt] = jyuten;
 								ncnt++;
 							}

@@ -57,6 +57,30 @@ namespace WENKSI.Tests
         }
 
         [Fact]
+        public void LevelContourKeepsAllItsPointsInThePlotRecords()
+        {
+            using (MainFrm frm = Ui.Open())
+            {
+                frm.WEnk_Inf.FlagDC = 2;
+                frm.ContGroup.Initial();
+                frm.ContGroup.SetmyMaxCount(1);
+                frm.ContGroup.NewMemPolyLine();
+                frm.ContGroup.SetmyCount(1);
+                frm.ContGroup.PSetCount(0, 3);
+                frm.ContGroup.PNewMemPoint(0);
+                frm.ContGroup.PSetZ(0, 1.5);
+                for (int i = 0; i < 3; i++)
+                    frm.ContGroup.PSetCopy(0, i, new CContPoint { xy = new CPointD(5 + 5 * i, 5) });
+
+                Assert.True((bool)Ui.Call(frm, "PltMakeFile", 1));
+                Assert.True((bool)Ui.Call(frm, "MySerialize", Path.Combine(Ui.SysPath, "SBPLOT01.PLT")));
+                var contour = Ui.Get<CPlline[]>(frm, "Plline").Take(Ui.Get<int>(frm, "Pllinecnt")).Where(p => p.pno == 16).ToList();
+                Assert.Equal(new[] { 0, 1, 2 }, contour.Select(p => p.psw));
+                Assert.All(contour, p => Assert.Equal(contour[0].ya, p.ya, 6));
+            }
+        }
+
+        [Fact]
         public void DxfHoldsTheLinesArcsAndTextsOfThePlotRecords()
         {
             using (MainFrm frm = Ui.Open())
