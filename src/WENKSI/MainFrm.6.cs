@@ -85,6 +85,7 @@ namespace WENKSI
                 Xyg_xw = null;
                 User_mp = null;
                 dlg.Close();
+                this.Enabled = true;
                 return -1;
             }
 
