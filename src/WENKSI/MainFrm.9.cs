@@ -390,6 +390,7 @@ namespace WENKSI
                                                 break;
                                         }
                                     }
+                                    chk1 = 0;
                                 }
                                 /* SEQEND */
                                 else if (String.Compare(buf, 0, "SEQEND", 0, 6) == 0)
@@ -402,6 +403,7 @@ namespace WENKSI
                                         tpnoB[Lcnt] = chk2;
                                         Lcnt++;
                                     }
+                                    chk1 = 0;
                                 }
                                 /* POLYLINE */
                                 else if (String.Compare(buf, 0, "POLYLINE", 0, 8) == 0)

@@ -102,5 +102,26 @@ namespace WENKSI.Tests
             }
             File.Delete(path);
         }
+
+        [Fact]
+        public void DxfClosedPolylineIsClosedOnceWhenABlockAttributeListFollows()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "closed.dxf");
+            File.WriteAllText(path, string.Join("\n", "0", "SECTION", "2", "ENTITIES",
+                "0", "LWPOLYLINE", "8", "0", "90", "3", "70", "1", "10", "0", "20", "0", "10", "10", "20", "0", "10", "10", "20", "5",
+                "0", "INSERT", "8", "0", "66", "1", "2", "B", "10", "0", "20", "0",
+                "0", "ATTRIB", "8", "0", "10", "0", "20", "0", "1", "X",
+                "0", "SEQEND", "8", "0",
+                "0", "LINE", "8", "0", "10", "20", "20", "0", "11", "30", "21", "0",
+                "0", "ENDSEC", "0", "EOF", ""));
+            using (MainFrm frm = Ui.Start())
+            {
+                Ui.Answer<DxfSet>(() => Assert.True((bool)Ui.Call(frm, "DxfRead", path)), dlg => DialogResult.OK);
+
+                Assert.Equal(5, frm.Sokuten.GetCount());
+                Assert.Equal(4, frm.Line.GetCount());
+            }
+            File.Delete(path);
+        }
     }
 }
