@@ -674,6 +674,7 @@ namespace WENKSI
             if (i == yyc) break;
             if (Math.Abs(z - ContGroup.PGetZ(i)) > 0.00001) break;
           }
+          if (i == yyc || Math.Abs(z - ContGroup.PGetZ(i)) > 0.00001) break;
           yc = ContHgtPos.GetPntNo(y0);
           // An index past the new polyline's second-to-last point is dropped.
           if (yc <= ContGroup.PGetCount(i) - 2)
