@@ -28,7 +28,7 @@ namespace WENKSI
             if (e.KeyCode == Keys.Return)
             {
                 // At the last cell of the last row, Enter keeps its default handling.
-                return this.CurrentCell.ColumnIndex == (this.ColumnCount - 1) && this.CurrentCell.RowIndex == (this.RowCount - 1)
+                return this.CurrentCell == null || (this.CurrentCell.ColumnIndex == (this.ColumnCount - 1) && this.CurrentCell.RowIndex == (this.RowCount - 1))
                     ? base.ProcessDataGridViewKey(e)
                     : ProcessTabKey(e.KeyData);
             }
