@@ -400,7 +400,7 @@ class GlobalObjects
         h = Math.Sqrt((xc - xk) * (xc - xk) + (yc - yk) * (yc - yk));
 
         if (rr < h - 1e-7) return -1;       // 交点が存在しない
-        if (Math.Abs(rr - h) < 1e-7) return 11;       // 交点が一つ存在
+        if (Math.Abs(rr - h) < 1e-7) { xd = xk; yd = yk; return 11; }       // 交点が一つ存在
 
         // Half chord length. D and E are K moved ±r across CK.
         r = Math.Sqrt(rr * rr - h * h);
