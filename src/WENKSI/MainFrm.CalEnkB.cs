@@ -227,8 +227,8 @@ namespace WENKSI
 								break;
 							}
 
-							// An arc needs at least an entry point, an exit point and one point
-							// between them to give any slices.
+							// r_ktn_enk puts the circle's lowest point first, so an arc with an
+							// entry point and an exit point holds at least three points.
 							if (CalKoten.Count >= 3)
 							{
 								j = 0;
