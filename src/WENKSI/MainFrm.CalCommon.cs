@@ -15,7 +15,7 @@ namespace WENKSI
 		/// </summary>
 		private int put_ans_bp(StreamWriter file1, CalDlg dlg, int customsw, int KSCnt)
 		{
-			bool flag = false;
+			bool skip = false;
 			// F above 999999 is treated as a "not computed" marker; such circles are never written
 			// to the result file or compared against the minimum.
 			if (this.CalWork.FF > 999999.0)
@@ -34,19 +34,19 @@ namespace WENKSI
 						return -1;
 					}
 				}
-				flag = true;
+				skip = true;
 			}
 			// The 1E-08 margins keep an F that equals CalFMax or CalFMin within rounding inside
 			// the accepted range.
 			if (this.CalWork.FF > this.WEnk_Inf.CalFMax + 1E-08)
 			{
-				flag = true;
+				skip = true;
 			}
 			if (this.CalWork.FF < this.WEnk_Inf.CalFMin - 1E-08)
 			{
-				flag = true;
+				skip = true;
 			}
-			if (flag)
+			if (skip)
 			{
 				dlg.label4.Text = string.Format("すべり円  (X,Y)={0,7:F3},{1,7:F3} R={2,7:F3} F=-------    ", this.CalWork.CXY.x, this.CalWork.CXY.y, this.CalWork.RR);
 				dlg.Refresh();
@@ -141,22 +141,22 @@ namespace WENKSI
 				// they hold the slices of the final minimum circle.
 				if (customsw != 0)
 				{
-					double num = 1.0;
-					string text = GlobalObjects.gSysPath;
-					if (!text.EndsWith("\\"))
+					double gamma = 1.0;
+					string path = GlobalObjects.gSysPath;
+					if (!path.EndsWith("\\"))
 					{
-						text += "\\";
+						path += "\\";
 					}
 					try
 					{
-						using (StreamWriter streamWriter = new StreamWriter(text + "SLICE_CHK1.CSV", false, Encoding.GetEncoding("Shift_JIS")))
+						using (StreamWriter streamWriter = new StreamWriter(path + "SLICE_CHK1.CSV", false, Encoding.GetEncoding("Shift_JIS")))
 						{
 							streamWriter.WriteLine("スライス毎のパラメータリスト");
 							streamWriter.WriteLine("円弧中心X(m),円弧中心Y(m),半径R(m),照査パラメータF,構造解析係数γ,水平外力PH(kN/m),水平外力アーム長a(m)");
-							double[] array = new double[3];
+							double[] waterK = new double[3];
 							for (int i = 0; i < 3; i++)
 							{
-								array[i] = 1.0;
+								waterK[i] = 1.0;
 							}
 							// When PAnzenSw is set, the three water factors come from
 							// PAnzenVal[0..2] and the structural factor comes from PAnzenVal[9];
@@ -165,9 +165,9 @@ namespace WENKSI
 							{
 								for (int i = 0; i < 3; i++)
 								{
-									array[i] = this.WEnk_Inf.PAnzenVal[i];
+									waterK[i] = this.WEnk_Inf.PAnzenVal[i];
 								}
-								num = this.WEnk_Inf.PAnzenVal[9];
+								gamma = this.WEnk_Inf.PAnzenVal[9];
 							}
 							streamWriter.Write("{0:F8},{1:F8},{2:F8},{3:F8},{4:F8}", new object[]
 							{
@@ -175,7 +175,7 @@ namespace WENKSI
 								this.CalWork.CXY.y,
 								this.CalWork.RR,
 								this.CalWork.FF,
-								num
+								gamma
 							});
 							for (int i = 0; i < 3; i++)
 							{
@@ -184,11 +184,11 @@ namespace WENKSI
 								// 7, 9 or 11 columns.
 								if (this.WEnk_Inf.SuiF[i] > 1E-05 && this.CalWork.ConSui[i] >= 0)
 								{
-									streamWriter.Write(",{0:F8},{1:F8}", this.WEnk_Inf.SuiF[i] * array[i], this.CalWork.CXY.y - this.WEnk_Inf.SuiY[i]);
+									streamWriter.Write(",{0:F8},{1:F8}", this.WEnk_Inf.SuiF[i] * waterK[i], this.CalWork.CXY.y - this.WEnk_Inf.SuiY[i]);
 								}
 							}
 							streamWriter.Write(Environment.NewLine);
-							array = null;
+							waterK = null;
 							streamWriter.WriteLine("スライスNo,スライス幅s(m),重量w(kN/m),上載荷重q(kN/m),底面となす角θ(度),粘着力c(kN/㎡),せん断抵抗角の正接tanφ");
 							// A negative DistMin means the slices are stored in reverse order.
 							// They are written last to first and renumbered from 1, and the sign
@@ -230,12 +230,12 @@ namespace WENKSI
 					}
 					catch
 					{
-						MessageBox.Show("計算結果ファイル[" + text + "SLICE_CHK1.CSV]を作成できません。", "CSV", MessageBoxButtons.OK);
+						MessageBox.Show("計算結果ファイル[" + path + "SLICE_CHK1.CSV]を作成できません。", "CSV", MessageBoxButtons.OK);
 						return -1;
 					}
 					try
 					{
-						using (StreamWriter streamWriter2 = new StreamWriter(text + "SLICE_CHK2.CSV", false, Encoding.GetEncoding("Shift_JIS")))
+						using (StreamWriter streamWriter2 = new StreamWriter(path + "SLICE_CHK2.CSV", false, Encoding.GetEncoding("Shift_JIS")))
 						{
 							streamWriter2.WriteLine("スライス毎の重量の内訳");
 							streamWriter2.WriteLine("スライスNo,ブロック（1行目：ブロックNo／2行目：単位体積重量(kN/m3)／3行目以降：重量(kN/m)）");
@@ -297,7 +297,7 @@ namespace WENKSI
 					}
 					catch
 					{
-						MessageBox.Show("計算結果ファイル[" + text + "SLICE_CHK2.CSV]を作成できません。", "CSV", MessageBoxButtons.OK);
+						MessageBox.Show("計算結果ファイル[" + path + "SLICE_CHK2.CSV]を作成できません。", "CSV", MessageBoxButtons.OK);
 						return -1;
 					}
 				}
@@ -380,7 +380,7 @@ namespace WENKSI
 				// '<' gives descending order.
 				do
 				{
-					j = (int)((double)j / 1.3);
+					j = (int)(j / 1.3);
 					if (j < 1)
 					{
 						j = 1;
@@ -392,12 +392,12 @@ namespace WENKSI
 					d = 0;
 					for (int i = 0; i < dpcnt - j; i++)
 					{
-						int num = i + j;
-						if (dpx[i] < dpx[num])
+						int ij = i + j;
+						if (dpx[i] < dpx[ij])
 						{
-							double num2 = dpx[i];
-							dpx[i] = dpx[num];
-							dpx[num] = num2;
+							double w = dpx[i];
+							dpx[i] = dpx[ij];
+							dpx[ij] = w;
 							d++;
 						}
 					}
@@ -487,59 +487,59 @@ namespace WENKSI
 				{
 					CPointD point = this.Sokuten.GetZokusei(zokusei.GetPnoSt()).GetPoint();
 					CPointD point2 = this.Sokuten.GetZokusei(zokusei.GetPnoEd()).GetPoint();
-					double num2;
-					double num4;
-					double num6;
-					double num8;
-					int num = GlobalObjects.dcal_enk(point.x, point.y, point2.x, point2.y, this.CalWork.CXY.x, this.CalWork.CXY.y, this.CalWork.RR, out num2, out num4, out num6, out num8);
-					if (num == 0 || num == 1)
+					double xd;
+					double yd;
+					double xe;
+					double ye;
+					int ans = GlobalObjects.dcal_enk(point.x, point.y, point2.x, point2.y, this.CalWork.CXY.x, this.CalWork.CXY.y, this.CalWork.RR, out xd, out yd, out xe, out ye);
+					if (ans == 0 || ans == 1)
 					{
 						// Only crossings at or below the centre height are kept, because just the
 						// lower arc is the slip surface.
-						if (num4 < this.CalWork.CXY.y + 1E-07)
+						if (yd < this.CalWork.CXY.y + 1E-07)
 						{
 							if (this.CalKoten.Count >= this.CalKoten.MaxCount)
 							{
 								break;
 							}
-							this.CalKoten.XY[this.CalKoten.Count] = new CPointD(num2, num4);
+							this.CalKoten.XY[this.CalKoten.Count] = new CPointD(xd, yd);
 							this.CalKoten.Count++;
 						}
 					}
-					if (num == 0 || num == 2)
+					if (ans == 0 || ans == 2)
 					{
-						if (num8 < this.CalWork.CXY.y + 1E-07)
+						if (ye < this.CalWork.CXY.y + 1E-07)
 						{
 							if (this.CalKoten.Count >= this.CalKoten.MaxCount)
 							{
 								break;
 							}
-							this.CalKoten.XY[this.CalKoten.Count] = new CPointD(num6, num8);
+							this.CalKoten.XY[this.CalKoten.Count] = new CPointD(xe, ye);
 							this.CalKoten.Count++;
 						}
 					}
-					double num3;
-					double num5;
+					double xk;
+					double yk;
 					// Vertical rays at cx±R also catch lines that rise above the ends of the
 					// circle's diameter.
-					num = GlobalObjects.dcal_ktn(point.x, point.y, point2.x, point2.y, this.CalWork.CXY.x + this.CalWork.RR, this.CalWork.CXY.y - 1E-05, this.CalWork.CXY.x + this.CalWork.RR, this.CalWork.CXY.y + 9999.0, out num3, out num5);
-					if (num == 0)
+					ans = GlobalObjects.dcal_ktn(point.x, point.y, point2.x, point2.y, this.CalWork.CXY.x + this.CalWork.RR, this.CalWork.CXY.y - 1E-05, this.CalWork.CXY.x + this.CalWork.RR, this.CalWork.CXY.y + 9999.0, out xk, out yk);
+					if (ans == 0)
 					{
 						if (this.CalKoten.Count >= this.CalKoten.MaxCount)
 						{
 							break;
 						}
-						this.CalKoten.XY[this.CalKoten.Count] = new CPointD(num3, num5);
+						this.CalKoten.XY[this.CalKoten.Count] = new CPointD(xk, yk);
 						this.CalKoten.Count++;
 					}
-					num = GlobalObjects.dcal_ktn(point.x, point.y, point2.x, point2.y, this.CalWork.CXY.x - this.CalWork.RR, this.CalWork.CXY.y - 1E-05, this.CalWork.CXY.x - this.CalWork.RR, this.CalWork.CXY.y + 9999.0, out num3, out num5);
-					if (num == 0)
+					ans = GlobalObjects.dcal_ktn(point.x, point.y, point2.x, point2.y, this.CalWork.CXY.x - this.CalWork.RR, this.CalWork.CXY.y - 1E-05, this.CalWork.CXY.x - this.CalWork.RR, this.CalWork.CXY.y + 9999.0, out xk, out yk);
+					if (ans == 0)
 					{
 						if (this.CalKoten.Count >= this.CalKoten.MaxCount)
 						{
 							break;
 						}
-						this.CalKoten.XY[this.CalKoten.Count] = new CPointD(num3, num5);
+						this.CalKoten.XY[this.CalKoten.Count] = new CPointD(xk, yk);
 						this.CalKoten.Count++;
 					}
 				}
@@ -556,12 +556,12 @@ namespace WENKSI
 				return 0;
 			}
 			int j = this.CalKoten.Count;
-			bool flag;
+			bool swapped;
 			// Sorts by x in descending order. Where x is equal within 1E-07, points right of the
 			// centre are ordered by y descending and points left of it by y ascending.
 			do
 			{
-				j = (int)((double)j / 1.3);
+				j = (int)(j / 1.3);
 				if (j < 1)
 				{
 					j = 1;
@@ -570,91 +570,91 @@ namespace WENKSI
 				{
 					j = 11;
 				}
-				flag = false;
+				swapped = false;
 				for (int i = 0; i < this.CalKoten.Count - j; i++)
 				{
-					int num = i + j;
-					if (Math.Abs(this.CalKoten.XY[i].x - this.CalKoten.XY[num].x) < 1E-07)
+					int ij = i + j;
+					if (Math.Abs(this.CalKoten.XY[i].x - this.CalKoten.XY[ij].x) < 1E-07)
 					{
-						if (this.CalKoten.XY[i].x > this.CalWork.CXY.x && this.CalKoten.XY[i].y < this.CalKoten.XY[num].y - 1E-07)
+						if (this.CalKoten.XY[i].x > this.CalWork.CXY.x && this.CalKoten.XY[i].y < this.CalKoten.XY[ij].y - 1E-07)
 						{
 							CPointD cPointD = this.CalKoten.XY[i];
-							this.CalKoten.XY[i] = this.CalKoten.XY[num];
-							this.CalKoten.XY[num] = cPointD;
-							flag = true;
+							this.CalKoten.XY[i] = this.CalKoten.XY[ij];
+							this.CalKoten.XY[ij] = cPointD;
+							swapped = true;
 						}
-						else if (this.CalKoten.XY[i].x < this.CalWork.CXY.x && this.CalKoten.XY[i].y > this.CalKoten.XY[num].y + 1E-07)
+						else if (this.CalKoten.XY[i].x < this.CalWork.CXY.x && this.CalKoten.XY[i].y > this.CalKoten.XY[ij].y + 1E-07)
 						{
 							CPointD cPointD = this.CalKoten.XY[i];
-							this.CalKoten.XY[i] = this.CalKoten.XY[num];
-							this.CalKoten.XY[num] = cPointD;
-							flag = true;
+							this.CalKoten.XY[i] = this.CalKoten.XY[ij];
+							this.CalKoten.XY[ij] = cPointD;
+							swapped = true;
 						}
 					}
-					else if (this.CalKoten.XY[i].x < this.CalKoten.XY[num].x)
+					else if (this.CalKoten.XY[i].x < this.CalKoten.XY[ij].x)
 					{
 						CPointD cPointD = this.CalKoten.XY[i];
-						this.CalKoten.XY[i] = this.CalKoten.XY[num];
-						this.CalKoten.XY[num] = cPointD;
-						flag = true;
+						this.CalKoten.XY[i] = this.CalKoten.XY[ij];
+						this.CalKoten.XY[ij] = cPointD;
+						swapped = true;
 					}
 				}
 			}
-			while (flag || j != 1);
+			while (swapped || j != 1);
 			// Segments of zero width get no BlkNo. A segment whose midpoint lies inside no block
 			// keeps the value set by Initial.
 			for (int k = 0; k < this.CalKoten.Count - 1; k++)
 			{
 				if (Math.Abs(this.CalKoten.XY[k].x - this.CalKoten.XY[k + 1].x) >= 1E-07)
 				{
-					double num9 = (this.CalKoten.XY[k].x + this.CalKoten.XY[k + 1].x) * 0.5;
-					double num10 = this.enk_XY(num9, this.CalWork.CXY.x, this.CalWork.CXY.y, this.CalWork.RR);
+					double xm = (this.CalKoten.XY[k].x + this.CalKoten.XY[k + 1].x) * 0.5;
+					double ym = this.enk_XY(xm, this.CalWork.CXY.x, this.CalWork.CXY.y, this.CalWork.RR);
 					int i;
 					for (i = 0; i < this.Block.GetCount(); i++)
 					{
 						if (this.Block.GetZokusei(i).GetPenNo() >= 0)
 						{
-							double num11 = -999999.9;
-							double num12 = 999999.9;
+							double ymax = -999999.9;
+							double ymin = 999999.9;
 							for (j = 0; j < blkcnt[i] - 1; j++)
 							{
-								CPointD point3 = this.Sokuten.GetZokusei(blkno[i, j]).GetPoint();
-								CPointD point4 = this.Sokuten.GetZokusei(blkno[i, j + 1]).GetPoint();
-								if ((point3.x + 1E-07 >= num9 || point4.x + 1E-07 >= num9) && (point3.x - 1E-07 <= num9 || point4.x - 1E-07 <= num9))
+								CPointD pa = this.Sokuten.GetZokusei(blkno[i, j]).GetPoint();
+								CPointD pb = this.Sokuten.GetZokusei(blkno[i, j + 1]).GetPoint();
+								if ((pa.x + 1E-07 >= xm || pb.x + 1E-07 >= xm) && (pa.x - 1E-07 <= xm || pb.x - 1E-07 <= xm))
 								{
-									double num13;
-									if (Math.Abs(point3.x - num9) < 1E-07)
+									double yb;
+									if (Math.Abs(pa.x - xm) < 1E-07)
 									{
-										num13 = point3.y;
+										yb = pa.y;
 									}
-									else if (Math.Abs(point4.x - num9) < 1E-07)
+									else if (Math.Abs(pb.x - xm) < 1E-07)
 									{
-										num13 = point4.y;
+										yb = pb.y;
 									}
 									else
 									{
 										// Near-vertical edges that do not touch xm exactly are
 										// skipped, to avoid dividing by a width near 0.
-										if (Math.Abs(point3.x - point4.x) <= 1E-05)
+										if (Math.Abs(pa.x - pb.x) <= 1E-05)
 										{
 											continue;
 										}
-										num13 = point3.y + (point4.y - point3.y) * (num9 - point3.x) / (point4.x - point3.x);
+										yb = pa.y + (pb.y - pa.y) * (xm - pa.x) / (pb.x - pa.x);
 									}
-									if (num11 < num13)
+									if (ymax < yb)
 									{
-										num11 = num13;
+										ymax = yb;
 									}
-									if (num12 > num13)
+									if (ymin > yb)
 									{
-										num12 = num13;
+										ymin = yb;
 									}
 								}
 							}
 							// A block is chosen when the midpoint y lies strictly between its
 							// lowest and highest outline crossings, with a 1E-07 tolerance. The
 							// first match wins.
-							if (num11 - 1E-07 > num10 && num10 > num12 - 1E-07)
+							if (ymax - 1E-07 > ym && ym > ymin - 1E-07)
 							{
 								break;
 							}
@@ -683,16 +683,16 @@ namespace WENKSI
 				{
 					CPointD point = this.Sokuten.GetZokusei(zokusei.GetPnoSt()).GetPoint();
 					CPointD point2 = this.Sokuten.GetZokusei(zokusei.GetPnoEd()).GetPoint();
-					double num2;
-					double num3;
-					int num = GlobalObjects.dcal_ktn(point.x, point.y, point2.x, point2.y, this.CalWork.CXY.x, this.CalWork.CXY.y, this.CalWork.DXY.x, this.CalWork.DXY.y, out num2, out num3);
-					if (num == 0 || num == 2)
+					double xk;
+					double yk;
+					int ans = GlobalObjects.dcal_ktn(point.x, point.y, point2.x, point2.y, this.CalWork.CXY.x, this.CalWork.CXY.y, this.CalWork.DXY.x, this.CalWork.DXY.y, out xk, out yk);
+					if (ans == 0 || ans == 2)
 					{
 						if (this.CalKoten.Count >= this.CalKoten.MaxCount)
 						{
 							break;
 						}
-						this.CalKoten.XY[this.CalKoten.Count] = new CPointD(num2, num3);
+						this.CalKoten.XY[this.CalKoten.Count] = new CPointD(xk, yk);
 						this.CalKoten.Count++;
 					}
 				}
@@ -734,10 +734,10 @@ namespace WENKSI
 				}
 			}
 			int k = this.CalKoten.Count;
-			bool flag;
+			bool swapped;
 			do
 			{
-				k = (int)((double)k / 1.3);
+				k = (int)(k / 1.3);
 				if (k < 1)
 				{
 					k = 1;
@@ -746,67 +746,67 @@ namespace WENKSI
 				{
 					k = 11;
 				}
-				flag = false;
+				swapped = false;
 				for (int i = 0; i < this.CalKoten.Count - k; i++)
 				{
-					int num = i + k;
-					if (this.CalKoten.XY[i].x < this.CalKoten.XY[num].x)
+					int ik = i + k;
+					if (this.CalKoten.XY[i].x < this.CalKoten.XY[ik].x)
 					{
 						CPointD cPointD = this.CalKoten.XY[i];
-						this.CalKoten.XY[i] = this.CalKoten.XY[num];
-						this.CalKoten.XY[num] = cPointD;
-						flag = true;
+						this.CalKoten.XY[i] = this.CalKoten.XY[ik];
+						this.CalKoten.XY[ik] = cPointD;
+						swapped = true;
 					}
 				}
 			}
-			while (flag || k != 1);
+			while (swapped || k != 1);
 			for (int j = 0; j < this.CalKoten.Count - 1; j++)
 			{
 				if (Math.Abs(this.CalKoten.XY[j].x - this.CalKoten.XY[j + 1].x) >= 1E-07)
 				{
-					double num6 = (this.CalKoten.XY[j].x + this.CalKoten.XY[j + 1].x) * 0.5;
-					double num7 = (this.CalKoten.XY[j].y + this.CalKoten.XY[j + 1].y) * 0.5;
+					double xm = (this.CalKoten.XY[j].x + this.CalKoten.XY[j + 1].x) * 0.5;
+					double ym = (this.CalKoten.XY[j].y + this.CalKoten.XY[j + 1].y) * 0.5;
 					int i;
 					for (i = 0; i < this.Block.GetCount(); i++)
 					{
 						if (this.Block.GetZokusei(i).GetPenNo() >= 0)
 						{
-							double num8 = -999999.9;
-							double num9 = 999999.9;
+							double ymax = -999999.9;
+							double ymin = 999999.9;
 							for (k = 0; k < blkcnt[i] - 1; k++)
 							{
-								CPointD point3 = this.Sokuten.GetZokusei(blkno[i, k]).GetPoint();
-								CPointD point4 = this.Sokuten.GetZokusei(blkno[i, k + 1]).GetPoint();
-								if ((point3.x + 1E-07 >= num6 || point4.x + 1E-07 >= num6) && (point3.x - 1E-07 <= num6 || point4.x - 1E-07 <= num6))
+								CPointD pa = this.Sokuten.GetZokusei(blkno[i, k]).GetPoint();
+								CPointD pb = this.Sokuten.GetZokusei(blkno[i, k + 1]).GetPoint();
+								if ((pa.x + 1E-07 >= xm || pb.x + 1E-07 >= xm) && (pa.x - 1E-07 <= xm || pb.x - 1E-07 <= xm))
 								{
-									double num10;
-									if (Math.Abs(point3.x - num6) < 1E-07)
+									double yb;
+									if (Math.Abs(pa.x - xm) < 1E-07)
 									{
-										num10 = point3.y;
+										yb = pa.y;
 									}
-									else if (Math.Abs(point4.x - num6) < 1E-07)
+									else if (Math.Abs(pb.x - xm) < 1E-07)
 									{
-										num10 = point4.y;
+										yb = pb.y;
 									}
 									else
 									{
-										if (Math.Abs(point3.x - point4.x) <= 1E-05)
+										if (Math.Abs(pa.x - pb.x) <= 1E-05)
 										{
 											continue;
 										}
-										num10 = point3.y + (point4.y - point3.y) * (num6 - point3.x) / (point4.x - point3.x);
+										yb = pa.y + (pb.y - pa.y) * (xm - pa.x) / (pb.x - pa.x);
 									}
-									if (num8 < num10)
+									if (ymax < yb)
 									{
-										num8 = num10;
+										ymax = yb;
 									}
-									if (num9 > num10)
+									if (ymin > yb)
 									{
-										num9 = num10;
+										ymin = yb;
 									}
 								}
 							}
-							if (num8 - 1E-07 > num7 && num7 > num9 - 1E-07)
+							if (ymax - 1E-07 > ym && ym > ymin - 1E-07)
 							{
 								break;
 							}
@@ -834,45 +834,45 @@ namespace WENKSI
 				ydn[i] = 999999.9;
 				if (this.Block.GetZokusei(i).GetPenNo() >= 0)
 				{
-					double num = -999999.9;
-					double num2 = 999999.9;
+					double ymax = -999999.9;
+					double ymin = 999999.9;
 					for (int j = 0; j < blkcnt[i] - 1; j++)
 					{
-						CPointD point = this.Sokuten.GetZokusei(blkno[i, j]).GetPoint();
-						CPointD point2 = this.Sokuten.GetZokusei(blkno[i, j + 1]).GetPoint();
-						if ((point.x + 1E-07 >= xx || point2.x + 1E-07 >= xx) && (point.x - 1E-07 <= xx || point2.x - 1E-07 <= xx))
+						CPointD pa = this.Sokuten.GetZokusei(blkno[i, j]).GetPoint();
+						CPointD pb = this.Sokuten.GetZokusei(blkno[i, j + 1]).GetPoint();
+						if ((pa.x + 1E-07 >= xx || pb.x + 1E-07 >= xx) && (pa.x - 1E-07 <= xx || pb.x - 1E-07 <= xx))
 						{
-							double num3;
-							if (Math.Abs(point.x - xx) < 1E-07)
+							double yb;
+							if (Math.Abs(pa.x - xx) < 1E-07)
 							{
-								num3 = point.y;
+								yb = pa.y;
 							}
-							else if (Math.Abs(point2.x - xx) < 1E-07)
+							else if (Math.Abs(pb.x - xx) < 1E-07)
 							{
-								num3 = point2.y;
+								yb = pb.y;
 							}
 							else
 							{
-								if (Math.Abs(point.x - point2.x) <= 1E-05)
+								if (Math.Abs(pa.x - pb.x) <= 1E-05)
 								{
 									continue;
 								}
-								num3 = point.y + (point2.y - point.y) * (xx - point.x) / (point2.x - point.x);
+								yb = pa.y + (pb.y - pa.y) * (xx - pa.x) / (pb.x - pa.x);
 							}
-							if (num < num3)
+							if (ymax < yb)
 							{
-								num = num3;
+								ymax = yb;
 							}
-							if (num2 > num3)
+							if (ymin > yb)
 							{
-								num2 = num3;
+								ymin = yb;
 							}
 						}
 					}
-					if (num > num2 + 1E-07)
+					if (ymax > ymin + 1E-07)
 					{
-						ydx[i] = num;
-						ydn[i] = num2;
+						ydx[i] = ymax;
+						ydn[i] = ymin;
 					}
 				}
 			}
@@ -889,32 +889,30 @@ namespace WENKSI
 			// r_atusa skip this, so their CalBAtusa entry keeps its previous value.
 			if (ydx1[no] + 1E-07 > ydn1[no] && ydx2[no] + 1E-07 > ydn2[no])
 			{
-				double num = ydx1[no] + (ydx2[no] - ydx1[no]) * (xx1 - cx) / (xx1 - xx2);
-				double num2 = ydn1[no] + (ydn2[no] - ydn1[no]) * (xx1 - cx) / (xx1 - xx2);
-				double num4;
+				double ymax = ydx1[no] + (ydx2[no] - ydx1[no]) * (xx1 - cx) / (xx1 - xx2);
+				double ymin = ydn1[no] + (ydn2[no] - ydn1[no]) * (xx1 - cx) / (xx1 - xx2);
+				double yc;
 				if (calsw == 0)
 				{
-					double num3 = this.enk_XY(cx, this.CalWork.CXY.x, this.CalWork.CXY.y, this.CalWork.RR);
-					num4 = num3;
+					yc = this.enk_XY(cx, this.CalWork.CXY.x, this.CalWork.CXY.y, this.CalWork.RR);
 				}
 				else
 				{
-					double num3 = this.ln_XY(cx, this.CalWork.CXY.x, this.CalWork.CXY.y, this.CalWork.RR);
-					num4 = num3;
+					yc = this.ln_XY(cx, this.CalWork.CXY.x, this.CalWork.CXY.y, this.CalWork.RR);
 				}
-				if (num2 < num4)
+				if (ymin < yc)
 				{
-					num2 = num4;
+					ymin = yc;
 				}
-				if (num < num4)
+				if (ymax < yc)
 				{
-					num = num4;
+					ymax = yc;
 				}
 				this.CalBAtusa[no].XY.x = cx;
-				this.CalBAtusa[no].XY.y = (num + num2) * 0.5;
-				this.CalBAtusa[no].Ymax = num;
-				this.CalBAtusa[no].Ymin = num2;
-				this.CalBAtusa[no].AA = rl * (num - num2);
+				this.CalBAtusa[no].XY.y = (ymax + ymin) * 0.5;
+				this.CalBAtusa[no].Ymax = ymax;
+				this.CalBAtusa[no].Ymin = ymin;
+				this.CalBAtusa[no].AA = rl * (ymax - ymin);
 			}
 		}
 
@@ -925,18 +923,18 @@ namespace WENKSI
 		/// </summary>
 		private int blk_check(double xx)
 		{
-			bool flag = false;
-			int[] array = new int[this.Block.GetCount()];
+			bool err = false;
+			int[] order = new int[this.Block.GetCount()];
 			for (int i = 0; i < this.Block.GetCount(); i++)
 			{
-				array[i] = i;
+				order[i] = i;
 			}
 			int j = this.Block.GetCount();
-			bool flag2;
+			bool swapped;
 			// Block indices are sorted by Ymax in descending order, top block first.
 			do
 			{
-				j = (int)((double)j / 1.3);
+				j = (int)(j / 1.3);
 				if (j < 1)
 				{
 					j = 1;
@@ -945,79 +943,79 @@ namespace WENKSI
 				{
 					j = 11;
 				}
-				flag2 = false;
+				swapped = false;
 				for (int i = 0; i < this.Block.GetCount() - j; i++)
 				{
-					int num = i + j;
-					if (this.CalBAtusa[array[i]].Ymax < this.CalBAtusa[array[num]].Ymax)
+					int ij = i + j;
+					if (this.CalBAtusa[order[i]].Ymax < this.CalBAtusa[order[ij]].Ymax)
 					{
-						int num2 = array[i];
-						array[i] = array[num];
-						array[num] = num2;
-						flag2 = true;
+						int w = order[i];
+						order[i] = order[ij];
+						order[ij] = w;
+						swapped = true;
 					}
 				}
 			}
-			while (flag2 || j != 1);
+			while (swapped || j != 1);
 			// ymin tracks the bottom of the nearest block above that has area, so each lower block
 			// must start at or below it.
-			double ymin = this.CalBAtusa[array[0]].Ymin;
+			double ymin = this.CalBAtusa[order[0]].Ymin;
 			for (int i = 1; i < this.Block.GetCount(); i++)
 			{
 				// Blocks with area below 1E-14 do not take part in the overlap test.
-				if (this.CalBAtusa[array[i]].AA >= 1E-14)
+				if (this.CalBAtusa[order[i]].AA >= 1E-14)
 				{
-					if (this.CalBAtusa[array[i]].Ymax > ymin + 1E-07)
+					if (this.CalBAtusa[order[i]].Ymax > ymin + 1E-07)
 					{
 						this.Cal_ErrX = xx;
 						MessageBox.Show(string.Format("X＝ {0:0.00} [m]の断面で {1}（又は {2}）番ブロックが複数回出現します。\nブロックを分割してください。", new object[]
 						{
 							xx,
-							array[i - 1],
-							array[i]
+							order[i - 1],
+							order[i]
 						}), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-						flag = true;
+						err = true;
 						break;
 					}
 					// A gap between blocks is not an error; only the first such x is recorded in
 					// Cal_ErrX, while it still holds its below -99999999 sentinel.
-					if (this.CalBAtusa[array[i]].Ymax < ymin - 1E-07 && this.Cal_ErrX < -99999999.0)
+					if (this.CalBAtusa[order[i]].Ymax < ymin - 1E-07 && this.Cal_ErrX < -99999999.0)
 					{
 						this.Cal_ErrX = xx;
 					}
-					ymin = this.CalBAtusa[array[i]].Ymin;
+					ymin = this.CalBAtusa[order[i]].Ymin;
 				}
 			}
-			if (flag)
+			if (err)
 			{
-				array = null;
+				order = null;
 				return -1;
 			}
-			int num3 = 0;
-			int num4 = 0;
+			int soilAbove = 0;
+			int waterAbove = 0;
 			for (int i = 0; i < this.Block.GetCount(); i++)
 			{
-				if (this.CalBAtusa[array[i]].AA >= 1E-14)
+				if (this.CalBAtusa[order[i]].AA >= 1E-14)
 				{
 					// Water blocks (1, 2) count as covering material only when KidouSw is 0. Type
 					// 3 is ignored, and any other type counts as soil above.
-					if (this.Block.GetZokusei(array[i]).GetWaterSw() == 1 || this.Block.GetZokusei(array[i]).GetWaterSw() == 2)
+					if (this.Block.GetZokusei(order[i]).GetWaterSw() == 1 || this.Block.GetZokusei(order[i]).GetWaterSw() == 2)
 					{
 						if (this.WEnk_Inf.KidouSw == 0)
 						{
-							num4 = 1;
+							waterAbove = 1;
 						}
 					}
-					else if (this.Block.GetZokusei(array[i]).GetWaterSw() != 3)
+					else if (this.Block.GetZokusei(order[i]).GetWaterSw() != 3)
 					{
-						if (this.Block.GetZokusei(array[i]).GetWaterSw() == 4)
+						if (this.Block.GetZokusei(order[i]).GetWaterSw() == 4)
 						{
 							// A crack block with nothing above it is allowed.
-							if (num3 == 0 && num4 == 0)
+							if (soilAbove == 0 && waterAbove == 0)
 							{
 								continue;
 							}
-							if (num3 != 0)
+							if (soilAbove != 0)
 							{
 								MessageBox.Show("クラックブロックの上に土ブロックを設定しないでください。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							}
@@ -1025,19 +1023,19 @@ namespace WENKSI
 							{
 								MessageBox.Show("クラックブロックの上に水ブロックが存在します。\nクラックブロックを土ブロックに変更するか、起動力の計算方法を「有効重量」に変更して計算してください。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							}
-							flag = true;
+							err = true;
 							break;
 						}
-						num3 = 1;
+						soilAbove = 1;
 					}
 				}
 			}
-			if (flag)
+			if (err)
 			{
-				array = null;
+				order = null;
 				return -1;
 			}
-			array = null;
+			order = null;
 			return 0;
 		}
 	}
