@@ -41,93 +41,93 @@ public partial class XYTBL : Form
         }
         if (base.DialogResult == DialogResult.OK)
         {
-            int num = 0;
-            int[] array = new int[dgvSokuten.RowCount];
-            double[] array2 = new double[dgvSokuten.RowCount];
-            double[] array3 = new double[dgvSokuten.RowCount];
+            int cnt = 0;
+            int[] rowNo = new int[dgvSokuten.RowCount];
+            double[] px = new double[dgvSokuten.RowCount];
+            double[] py = new double[dgvSokuten.RowCount];
             int i;
             for (i = 0; i < dgvSokuten.RowCount; i++)
             {
-                array[i] = -1;
-                array2[i] = 0.0;
-                array3[i] = 0.0;
+                rowNo[i] = -1;
+                px[i] = 0.0;
+                py[i] = 0.0;
             }
             for (i = 0; i < dgvSokuten.RowCount; i++)
             {
-                // Rows missing X or Y are skipped. array keeps each kept row's grid index, so the
+                // Rows missing X or Y are skipped. rowNo keeps each kept row's grid index, so the
                 // compacted lists can be mapped back to rows.
                 if (!dgvSokuten.Rows[i].IsNewRow && dgvSokuten.Rows[i].Cells["PointX"].Value != null && dgvSokuten.Rows[i].Cells["PointY"].Value != null)
                 {
-                    array[num] = i;
-                    array2[num] = GlobalObjects.conv_stod(dgvSokuten.Rows[i].Cells["PointX"].Value);
-                    array3[num] = GlobalObjects.conv_stod(dgvSokuten.Rows[i].Cells["PointY"].Value);
-                    num++;
+                    rowNo[cnt] = i;
+                    px[cnt] = GlobalObjects.conv_stod(dgvSokuten.Rows[i].Cells["PointX"].Value);
+                    py[cnt] = GlobalObjects.conv_stod(dgvSokuten.Rows[i].Cells["PointY"].Value);
+                    cnt++;
                 }
             }
-            if (num >= 2)
+            if (cnt >= 2)
             {
-                int[] array4 = new int[num];
-                for (i = 0; i < num; i++)
+                int[] order = new int[cnt];
+                for (i = 0; i < cnt; i++)
                 {
-                    array4[i] = i;
+                    order[i] = i;
                 }
-                int num2 = num;
+                int gap = cnt;
                 int j;
                 do
                 {
                     // This is a comb sort of the index list, ordered by X and then by Y. The gap
                     // shrinks by 1.3 each pass, and a gap of 9 or 10 is bumped to 11.
-                    num2 = (int)((double)num2 / 1.3);
-                    if (num2 < 1)
+                    gap = (int)(gap / 1.3);
+                    if (gap < 1)
                     {
-                        num2 = 1;
+                        gap = 1;
                     }
-                    else if (num2 == 9 || num2 == 10)
+                    else if (gap == 9 || gap == 10)
                     {
-                        num2 = 11;
+                        gap = 11;
                     }
                     j = 0;
-                    for (i = 0; i < num - num2; i++)
+                    for (i = 0; i < cnt - gap; i++)
                     {
-                        int num3 = i + num2;
+                        int ij = i + gap;
                         // The pair is already in order when X is smaller, or when X ties and Y is
                         // smaller or tied. Differences under 1E-10 count as ties.
-                        if (array2[array4[i]] < array2[array4[num3]] || (Math.Abs(array2[array4[i]] - array2[array4[num3]]) < 1E-10 && (array3[array4[i]] < array3[array4[num3]] || Math.Abs(array3[array4[i]] - array3[array4[num3]]) < 1E-10)))
+                        if (px[order[i]] < px[order[ij]] || (Math.Abs(px[order[i]] - px[order[ij]]) < 1E-10 && (py[order[i]] < py[order[ij]] || Math.Abs(py[order[i]] - py[order[ij]]) < 1E-10)))
                         {
                             continue;
                         }
-                        int num4 = array4[i];
-                        array4[i] = array4[num3];
-                        array4[num3] = num4;
+                        int w = order[i];
+                        order[i] = order[ij];
+                        order[ij] = w;
                         j++;
                     }
                 }
-                while (j != 0 || num2 != 1);
-                int num5 = 0;
-                for (i = 1; i < num; i++)
+                while (j != 0 || gap != 1);
+                int prev = 0;
+                for (i = 1; i < cnt; i++)
                 {
                     // After sorting, equal points sit next to each other, so one pass over
-                    // neighbours finds any duplicate. num5 always trails i by one.
-                    if (Math.Abs(array2[array4[num5]] - array2[array4[i]]) < 1E-10 && Math.Abs(array3[array4[num5]] - array3[array4[i]]) < 1E-10)
+                    // neighbours finds any duplicate. prev always trails i by one.
+                    if (Math.Abs(px[order[prev]] - px[order[i]]) < 1E-10 && Math.Abs(py[order[prev]] - py[order[i]]) < 1E-10)
                     {
-                        MessageBox.Show($"座標が重複しています。No {Math.Min(array[array4[num5]], array[array4[i]])} － No {Math.Max(array[array4[num5]], array[array4[i]])}", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show($"座標が重複しています。No {Math.Min(rowNo[order[prev]], rowNo[order[i]])} － No {Math.Max(rowNo[order[prev]], rowNo[order[i]])}", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         // The cursor jumps to the later of the two rows. The message reports the
                         // same zero-based numbers that are drawn in the row headers.
-                        dgvSokuten.CurrentCell = dgvSokuten[0, Math.Max(array[array4[num5]], array[array4[i]])];
+                        dgvSokuten.CurrentCell = dgvSokuten[0, Math.Max(rowNo[order[prev]], rowNo[order[i]])];
                         dgvSokuten.Select();
                         e.Cancel = true;
                         return;
                     }
-                    num5++;
+                    prev++;
                 }
             }
             // Each point is written back at its own row index, so blank rows keep their slot.
             // Entries for rows without both values are left as they were.
-            for (i = 0; i < num; i++)
+            for (i = 0; i < cnt; i++)
             {
-                PNO[array[i]] = array[i];
-                PXX[array[i]] = array2[i];
-                PYY[array[i]] = array3[i];
+                PNO[rowNo[i]] = rowNo[i];
+                PXX[rowNo[i]] = px[i];
+                PYY[rowNo[i]] = py[i];
             }
         }
     }
@@ -148,8 +148,8 @@ public partial class XYTBL : Form
         {
             if (dgvSokuten.CurrentCell.Value != null)
             {
-                double num = GlobalObjects.conv_stod(dgvSokuten.CurrentCell.Value);
-                dgvSokuten.CurrentCell.Value = $"{num:0.0000}";
+                double val = GlobalObjects.conv_stod(dgvSokuten.CurrentCell.Value);
+                dgvSokuten.CurrentCell.Value = $"{val:0.0000}";
             }
             if (dgvSokuten.CurrentRow.Cells["PointX"].Value == null || dgvSokuten.CurrentRow.Cells["PointY"].Value == null)
             {
@@ -158,12 +158,12 @@ public partial class XYTBL : Form
             }
             // The visible area runs from the scroll offsets to the offset plus the panel size. A
             // point inside it only needs a repaint, and one outside it goes through disp_all(1).
-            int num2 = ((MainFrm)base.Owner).hScrollBar1.Value;
-            int num3 = ((MainFrm)base.Owner).vScrollBar1.Value;
+            int hVal = ((MainFrm)base.Owner).hScrollBar1.Value;
+            int vVal = ((MainFrm)base.Owner).vScrollBar1.Value;
             double x = GlobalObjects.conv_stod(dgvSokuten.CurrentRow.Cells["PointX"].Value);
             double y = GlobalObjects.conv_stod(dgvSokuten.CurrentRow.Cells["PointY"].Value);
             ((MainFrm)base.Owner).Gamen.disp_xy(x, y, out var Xp, out var Yp);
-            if (Xp >= num2 && Xp <= num2 + ((MainFrm)base.Owner).picpanel.Width && Yp >= num3 && Yp <= num3 + ((MainFrm)base.Owner).picpanel.Height)
+            if (Xp >= hVal && Xp <= hVal + ((MainFrm)base.Owner).picpanel.Width && Yp >= vVal && Yp <= vVal + ((MainFrm)base.Owner).picpanel.Height)
             {
                 ((MainFrm)base.Owner).pictureBox1.Refresh();
             }
@@ -210,12 +210,12 @@ public partial class XYTBL : Form
 
     private void btnCsvIn_Click(object sender, EventArgs e)
     {
-        CPointD[] array = new CPointD[GlobalObjects.MAX_POINT];
+        CPointD[] xy = new CPointD[GlobalObjects.MAX_POINT];
         for (int i = 0; i < GlobalObjects.MAX_POINT; i++)
         {
             // This sentinel marks a line with no coordinates. The check after the read loop treats
             // anything above 99999999999999.0 as the sentinel.
-            array[i] = new CPointD(99999999999999.9, 99999999999999.9);
+            xy[i] = new CPointD(99999999999999.9, 99999999999999.9);
         }
         openFileDialog1.DefaultExt = "csv";
         openFileDialog1.Filter = "CSVファイル|*.csv|すべてのファイル|*.*";
@@ -229,34 +229,34 @@ public partial class XYTBL : Form
         {
             using StreamReader streamReader = new StreamReader(openFileDialog1.FileName, System.Text.Encoding.GetEncoding("Shift_JIS"));
             dgvSokuten.Rows.Clear();
-            int num = 0;
+            int cnt = 0;
             while (streamReader.Peek() >= 0)
             {
-                string text = streamReader.ReadLine();
-                if (num >= GlobalObjects.MAX_POINT)
+                string line = streamReader.ReadLine();
+                if (cnt >= GlobalObjects.MAX_POINT)
                 {
                     MessageBox.Show($"座標数が上限（{GlobalObjects.MAX_POINT}）に達しています。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     break;
                 }
                 // A blank line or a bare "," still uses up a row, so gaps keep their position. For
                 // example, "1,2", "", "3,4" fill rows 0 and 2 and leave row 1 empty.
-                if (!(text.Trim() == "") && !(text.Trim() == ","))
+                if (!(line.Trim() == "") && !(line.Trim() == ","))
                 {
                     // Each non-blank line needs at least two fields, X first. A line with no comma
                     // throws and ends up in the error message below. Extra fields are ignored.
-                    string[] array2 = text.Split(',');
-                    array[num] = new CPointD(GlobalObjects.conv_stod(array2[0]), GlobalObjects.conv_stod(array2[1]));
+                    string[] fields = line.Split(',');
+                    xy[cnt] = new CPointD(GlobalObjects.conv_stod(fields[0]), GlobalObjects.conv_stod(fields[1]));
                 }
-                num++;
+                cnt++;
             }
             // The +1 leaves room for the new-entry row.
-            dgvSokuten.RowCount = num + 1;
-            for (int i = 0; i < num; i++)
+            dgvSokuten.RowCount = cnt + 1;
+            for (int i = 0; i < cnt; i++)
             {
-                if (!(array[i].x > 99999999999999.0) && !(array[i].y > 99999999999999.0))
+                if (!(xy[i].x > 99999999999999.0) && !(xy[i].y > 99999999999999.0))
                 {
-                    dgvSokuten.Rows[i].Cells["PointX"].Value = $"{array[i].x:0.0000}";
-                    dgvSokuten.Rows[i].Cells["PointY"].Value = $"{array[i].y:0.0000}";
+                    dgvSokuten.Rows[i].Cells["PointX"].Value = $"{xy[i].x:0.0000}";
+                    dgvSokuten.Rows[i].Cells["PointY"].Value = $"{xy[i].y:0.0000}";
                 }
             }
         }
@@ -264,20 +264,20 @@ public partial class XYTBL : Form
         {
             MessageBox.Show("CSVファイルを読み込めません。", "エラー", MessageBoxButtons.OK);
             dgvSokuten.Select();
-            array = null;
+            xy = null;
             return;
         }
         string fileName = openFileDialog1.FileName;
         Text = "座標編集－" + fileName.Substring(fileName.LastIndexOf('\\') + 1);
         dgvSokuten.Select();
         ((MainFrm)base.Owner).disp_all(1);
-        array = null;
+        xy = null;
     }
 
     private void btnCsvOut_Click(object sender, EventArgs e)
     {
         int num = 0;
-        string text = "";
+        string path = "";
         if (((MainFrm)base.Owner).Data_FilePath == "無題")
         {
             saveFileDialog1.FileName = "無題.csv";
@@ -287,9 +287,9 @@ public partial class XYTBL : Form
             // For example, C:\d\site.wks gives the file name site.csv and the initial folder
             // C:\d\.
             num = ((MainFrm)base.Owner).Data_FilePath.LastIndexOf('.');
-            text = ((MainFrm)base.Owner).Data_FilePath.Substring(0, num);
-            num = text.LastIndexOf('\\');
-            saveFileDialog1.FileName = text.Substring(num + 1) + ".csv";
+            path = ((MainFrm)base.Owner).Data_FilePath.Substring(0, num);
+            num = path.LastIndexOf('\\');
+            saveFileDialog1.FileName = path.Substring(num + 1) + ".csv";
         }
         saveFileDialog1.Filter = "CSVファイル|*.csv|すべてのファイル|*.*";
         saveFileDialog1.FilterIndex = 1;
@@ -299,7 +299,7 @@ public partial class XYTBL : Form
         }
         else
         {
-            saveFileDialog1.InitialDirectory = text.Substring(0, num + 1);
+            saveFileDialog1.InitialDirectory = path.Substring(0, num + 1);
         }
         saveFileDialog1.DefaultExt = "csv";
         if (saveFileDialog1.ShowDialog() != DialogResult.OK)
