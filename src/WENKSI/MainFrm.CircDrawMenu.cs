@@ -10,7 +10,7 @@ namespace WENKSI
 		private void すべり円線ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			short flgl;
-			double tx_Calareal3x, tx_Calareal3y, num;
+			double tx_Calareal3x, tx_Calareal3y, w;
 			short flgf;
 
 			// Both display switches are reset and the plot redrawn before the dialog opens, so no
@@ -78,10 +78,10 @@ namespace WENKSI
 						WEnk_Inf.CalAreaL[1] = new CPointD(tx_Calareal3x, tx_Calareal3y);
 						flgf = 2;
 					}
-					num = Convert.ToDouble(lineJkn2.txtCalRL20.Text);
-					if( Math.Abs(WEnk_Inf.CalRL2[0] - num) > 0.00001 )
+					w = Convert.ToDouble(lineJkn2.txtCalRL20.Text);
+					if( Math.Abs(WEnk_Inf.CalRL2[0] - w) > 0.00001 )
 					{
-						WEnk_Inf.CalRL2[0] = num;
+						WEnk_Inf.CalRL2[0] = w;
 						flgf = 2;
 					}
 					flgl = (lineJkn2.chkCalFL1.Checked == true ? (short)1: (short)0);
@@ -106,10 +106,10 @@ namespace WENKSI
 						WEnk_Inf.CalAreaL[3] = new CPointD(tx_Calareal3x, tx_Calareal3y);
 						flgf = 2;
 					}
-					num = Convert.ToDouble(lineJkn2.txtCalRL21.Text);
-					if( Math.Abs(WEnk_Inf.CalRL2[1] - num) > 0.00001 )
+					w = Convert.ToDouble(lineJkn2.txtCalRL21.Text);
+					if( Math.Abs(WEnk_Inf.CalRL2[1] - w) > 0.00001 )
 					{
-						WEnk_Inf.CalRL2[1] = num;
+						WEnk_Inf.CalRL2[1] = w;
 						flgf = 2;
 					}
 					// CalS2L stores 2 when checked and 1 when not, never 0. The load above tests
@@ -233,58 +233,58 @@ namespace WENKSI
 				DialogResult result = circJkn.ShowDialog();
 				if( result == DialogResult.OK )
 				{
-					num = Convert.ToDouble(circJkn.txtCalAreaXF0.Text);
-					if( Math.Abs(WEnk_Inf.CalAreaXF[0] - num) > 0.00001 )
+					w = Convert.ToDouble(circJkn.txtCalAreaXF0.Text);
+					if( Math.Abs(WEnk_Inf.CalAreaXF[0] - w) > 0.00001 )
 					{
-						WEnk_Inf.CalAreaXF[0] = num;
+						WEnk_Inf.CalAreaXF[0] = w;
 						flgf = 2;
 					}
-					num = Convert.ToDouble(circJkn.txtCalAreaXF1.Text);
-					if( Math.Abs(WEnk_Inf.CalAreaXF[1] - num) > 0.00001 )
+					w = Convert.ToDouble(circJkn.txtCalAreaXF1.Text);
+					if( Math.Abs(WEnk_Inf.CalAreaXF[1] - w) > 0.00001 )
 					{
-						WEnk_Inf.CalAreaXF[1] = num;
+						WEnk_Inf.CalAreaXF[1] = w;
 						flgf = 2;
 					}
-					num = Convert.ToDouble(circJkn.txtCalAreaXF2.Text);
-					if( Math.Abs(WEnk_Inf.CalAreaXF[2] - num) > 0.00001 )
+					w = Convert.ToDouble(circJkn.txtCalAreaXF2.Text);
+					if( Math.Abs(WEnk_Inf.CalAreaXF[2] - w) > 0.00001 )
 					{
-						WEnk_Inf.CalAreaXF[2] = num;
+						WEnk_Inf.CalAreaXF[2] = w;
 						flgf = 2;
 					}
-					num = Convert.ToDouble(circJkn.txtCalAreaYF0.Text);
-					if( Math.Abs(WEnk_Inf.CalAreaYF[0] - num) > 0.00001 )
+					w = Convert.ToDouble(circJkn.txtCalAreaYF0.Text);
+					if( Math.Abs(WEnk_Inf.CalAreaYF[0] - w) > 0.00001 )
 					{
-						WEnk_Inf.CalAreaYF[0] = num;
+						WEnk_Inf.CalAreaYF[0] = w;
 						flgf = 2;
 					}
-					num = Convert.ToDouble(circJkn.txtCalAreaYF1.Text);
-					if( Math.Abs(WEnk_Inf.CalAreaYF[1] - num) > 0.00001 )
+					w = Convert.ToDouble(circJkn.txtCalAreaYF1.Text);
+					if( Math.Abs(WEnk_Inf.CalAreaYF[1] - w) > 0.00001 )
 					{
-						WEnk_Inf.CalAreaYF[1] = num;
+						WEnk_Inf.CalAreaYF[1] = w;
 						flgf = 2;
 					}
-					num = Convert.ToDouble(circJkn.txtCalAreaYF2.Text);
-					if( Math.Abs(WEnk_Inf.CalAreaYF[2] - num) > 0.00001 )
+					w = Convert.ToDouble(circJkn.txtCalAreaYF2.Text);
+					if( Math.Abs(WEnk_Inf.CalAreaYF[2] - w) > 0.00001 )
 					{
-						WEnk_Inf.CalAreaYF[2] = num;
+						WEnk_Inf.CalAreaYF[2] = w;
 						flgf = 2;
 					}
-					num = Convert.ToDouble(circJkn.txtCalRF0.Text);
-					if( Math.Abs(WEnk_Inf.CalRF[0] - num) > 0.00001 )
+					w = Convert.ToDouble(circJkn.txtCalRF0.Text);
+					if( Math.Abs(WEnk_Inf.CalRF[0] - w) > 0.00001 )
 					{
-						WEnk_Inf.CalRF[0] = num;
+						WEnk_Inf.CalRF[0] = w;
 						flgf = 2;
 					}
-					num = Convert.ToDouble(circJkn.txtCalRF1.Text);
-					if( Math.Abs(WEnk_Inf.CalRF[1] - num) > 0.00001 )
+					w = Convert.ToDouble(circJkn.txtCalRF1.Text);
+					if( Math.Abs(WEnk_Inf.CalRF[1] - w) > 0.00001 )
 					{
-						WEnk_Inf.CalRF[1] = num;
+						WEnk_Inf.CalRF[1] = w;
 						flgf = 2;
 					}
-					num = Convert.ToDouble(circJkn.txtCalRF2.Text);
-					if( Math.Abs(WEnk_Inf.CalRF[2] - num) > 0.00001 )
+					w = Convert.ToDouble(circJkn.txtCalRF2.Text);
+					if( Math.Abs(WEnk_Inf.CalRF[2] - w) > 0.00001 )
 					{
-						WEnk_Inf.CalRF[2] = num;
+						WEnk_Inf.CalRF[2] = w;
 						flgf = 2;
 					}
 					flgl = (circJkn.chkCalS4F.Checked == true ? (short)1: (short)0);
@@ -392,9 +392,9 @@ namespace WENKSI
 		private void 作図条件ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			bool flgt, flgd;
-			short num;
-			int inum, j;
-			double num2;
+			short c;
+			int t, j;
+			double w;
 
 
 			flgt = false;
@@ -479,180 +479,180 @@ namespace WENKSI
 			if( result == DialogResult.OK )
 			{
 				if( drawJkn.rdoFormSize0.Checked )
-					num = 1;
+					c = 1;
 				else if( drawJkn.rdoFormSize1.Checked )
-					num = 2;
+					c = 2;
 				else
-					num = 0;
-				if( WEnk_Inf.FormSize != num )
+					c = 0;
+				if( WEnk_Inf.FormSize != c )
 				{
-					WEnk_Inf.FormSize = num;
+					WEnk_Inf.FormSize = c;
 					flgt = true;
 					// The printer is set up again only when the paper size actually changes.
 					GlobalObjects.printercheck(printDocument1, WEnk_Inf.FormSize);
 				}
-				inum = Convert.ToInt32(drawJkn.txtMarginTop.Text);
-				if( WEnk_Inf.MarginTop != inum )
+				t = Convert.ToInt32(drawJkn.txtMarginTop.Text);
+				if( WEnk_Inf.MarginTop != t )
 				{
-					WEnk_Inf.MarginTop = inum;
+					WEnk_Inf.MarginTop = t;
 					flgt = true;
 				}
-				inum = Convert.ToInt32(drawJkn.txtMarginBottom.Text);
-				if( WEnk_Inf.MarginBottom != inum )
+				t = Convert.ToInt32(drawJkn.txtMarginBottom.Text);
+				if( WEnk_Inf.MarginBottom != t )
 				{
-					WEnk_Inf.MarginBottom = inum;
+					WEnk_Inf.MarginBottom = t;
 					flgt = true;
 				}
-				inum = Convert.ToInt32(drawJkn.txtMarginRight.Text);
-				if( WEnk_Inf.MarginRight != inum )
+				t = Convert.ToInt32(drawJkn.txtMarginRight.Text);
+				if( WEnk_Inf.MarginRight != t )
 				{
-					WEnk_Inf.MarginRight = inum;
+					WEnk_Inf.MarginRight = t;
 					flgt = true;
 				}
-				inum = Convert.ToInt32(drawJkn.txtMarginLeft.Text);
-				if( WEnk_Inf.MarginLeft != inum )
+				t = Convert.ToInt32(drawJkn.txtMarginLeft.Text);
+				if( WEnk_Inf.MarginLeft != t )
 				{
-					WEnk_Inf.MarginLeft = inum;
+					WEnk_Inf.MarginLeft = t;
 					flgt = true;
 				}
-				inum = Convert.ToInt32(drawJkn.txtZumenScale.Text);
-				if( WEnk_Inf.ZumenScale != inum )
+				t = Convert.ToInt32(drawJkn.txtZumenScale.Text);
+				if( WEnk_Inf.ZumenScale != t )
 				{
-					WEnk_Inf.ZumenScale = inum;
+					WEnk_Inf.ZumenScale = t;
 					flgt = true;
 				}
 				// Size indices 5, 6 and 8 are shown with three decimals and compared at 0.0001.
 				// The rest use two decimals and 0.001, so each tolerance stays finer than its
 				// display rounding.
-				num2 = Convert.ToDouble(drawJkn.txtMojiSize5.Text);
-				if( Math.Abs(WEnk_Inf.MojiSize[5] - num2) > 0.0001 )
+				w = Convert.ToDouble(drawJkn.txtMojiSize5.Text);
+				if( Math.Abs(WEnk_Inf.MojiSize[5] - w) > 0.0001 )
 				{
-					WEnk_Inf.MojiSize[5] = num2;
+					WEnk_Inf.MojiSize[5] = w;
 					flgt = true;
 				}
-				num2 = Convert.ToDouble(drawJkn.txtMojiSize6.Text);
-				if( Math.Abs(WEnk_Inf.MojiSize[6] - num2) > 0.0001 )
+				w = Convert.ToDouble(drawJkn.txtMojiSize6.Text);
+				if( Math.Abs(WEnk_Inf.MojiSize[6] - w) > 0.0001 )
 				{
-					WEnk_Inf.MojiSize[6] = num2;
+					WEnk_Inf.MojiSize[6] = w;
 					flgt = true;
 				}
-				num2 = Convert.ToDouble(drawJkn.txtMojiSize8.Text);
-				if( Math.Abs(WEnk_Inf.MojiSize[8] - num2) > 0.0001 )
+				w = Convert.ToDouble(drawJkn.txtMojiSize8.Text);
+				if( Math.Abs(WEnk_Inf.MojiSize[8] - w) > 0.0001 )
 				{
-					WEnk_Inf.MojiSize[8] = num2;
+					WEnk_Inf.MojiSize[8] = w;
 					flgt = true;
 				}
-				num2 = Convert.ToDouble(drawJkn.txtMojiSize0.Text);
-				if( Math.Abs(WEnk_Inf.MojiSize[0] - num2) > 0.001 )
+				w = Convert.ToDouble(drawJkn.txtMojiSize0.Text);
+				if( Math.Abs(WEnk_Inf.MojiSize[0] - w) > 0.001 )
 				{
-					WEnk_Inf.MojiSize[0] = num2;
+					WEnk_Inf.MojiSize[0] = w;
 					flgt = true;
 				}
-				num2 = Convert.ToDouble(drawJkn.txtMojiSize1.Text);
-				if( Math.Abs(WEnk_Inf.MojiSize[1] - num2) > 0.001 )
+				w = Convert.ToDouble(drawJkn.txtMojiSize1.Text);
+				if( Math.Abs(WEnk_Inf.MojiSize[1] - w) > 0.001 )
 				{
-					WEnk_Inf.MojiSize[1] = num2;
+					WEnk_Inf.MojiSize[1] = w;
 					flgt = true;
 				}
-				num2 = Convert.ToDouble(drawJkn.txtMojiSize2.Text);
-				if( Math.Abs(WEnk_Inf.MojiSize[2] - num2) > 0.001 )
+				w = Convert.ToDouble(drawJkn.txtMojiSize2.Text);
+				if( Math.Abs(WEnk_Inf.MojiSize[2] - w) > 0.001 )
 				{
-					WEnk_Inf.MojiSize[2] = num2;
+					WEnk_Inf.MojiSize[2] = w;
 					flgt = true;
 				}
-				num2 = Convert.ToDouble(drawJkn.txtMojiSize3.Text);
-				if( Math.Abs(WEnk_Inf.MojiSize[3] - num2) > 0.001 )
+				w = Convert.ToDouble(drawJkn.txtMojiSize3.Text);
+				if( Math.Abs(WEnk_Inf.MojiSize[3] - w) > 0.001 )
 				{
-					WEnk_Inf.MojiSize[3] = num2;
+					WEnk_Inf.MojiSize[3] = w;
 					flgt = true;
 				}
-				num2 = Convert.ToDouble(drawJkn.txtMojiSize4.Text);
-				if( Math.Abs(WEnk_Inf.MojiSize[4] - num2) > 0.001 )
+				w = Convert.ToDouble(drawJkn.txtMojiSize4.Text);
+				if( Math.Abs(WEnk_Inf.MojiSize[4] - w) > 0.001 )
 				{
-					WEnk_Inf.MojiSize[4] = num2;
+					WEnk_Inf.MojiSize[4] = w;
 					flgt = true;
 				}
-				num2 = Convert.ToDouble(drawJkn.txtMojiSize7.Text);
-				if( Math.Abs(WEnk_Inf.MojiSize[7] - num2) > 0.001 )
+				w = Convert.ToDouble(drawJkn.txtMojiSize7.Text);
+				if( Math.Abs(WEnk_Inf.MojiSize[7] - w) > 0.001 )
 				{
-					WEnk_Inf.MojiSize[7] = num2;
+					WEnk_Inf.MojiSize[7] = w;
 					flgt = true;
 				}
-				num2 = Convert.ToDouble(drawJkn.txtMojiSize9.Text);
-				if( Math.Abs(WEnk_Inf.MojiSize[9] - num2) > 0.001 )
+				w = Convert.ToDouble(drawJkn.txtMojiSize9.Text);
+				if( Math.Abs(WEnk_Inf.MojiSize[9] - w) > 0.001 )
 				{
-					WEnk_Inf.MojiSize[9] = num2;
+					WEnk_Inf.MojiSize[9] = w;
 					flgt = true;
 				}
-				num2 = (drawJkn.rdoMojiSize150.Checked == true ? 1.0: -1.0);
-				if( Math.Abs(WEnk_Inf.MojiSize[15] - num2) > 0.1 )
+				w = (drawJkn.rdoMojiSize150.Checked == true ? 1.0: -1.0);
+				if( Math.Abs(WEnk_Inf.MojiSize[15] - w) > 0.1 )
 				{
-					WEnk_Inf.MojiSize[15] = num2;
+					WEnk_Inf.MojiSize[15] = w;
 					flgt = true;
 				}
-				num = (drawJkn.chkDrawCFSw.Checked == true ? (short)1: (short)0);
-				if( WEnk_Inf.DrawCFSw != num )
+				c = (drawJkn.chkDrawCFSw.Checked == true ? (short)1: (short)0);
+				if( WEnk_Inf.DrawCFSw != c )
 				{
-					WEnk_Inf.DrawCFSw = num;
+					WEnk_Inf.DrawCFSw = c;
 					flgt = true;
 				}
-				num = (drawJkn.chkColorSw.Checked == true ? (short)1: (short)0);
-				if( WEnk_Inf.ColorSw != num )
+				c = (drawJkn.chkColorSw.Checked == true ? (short)1: (short)0);
+				if( WEnk_Inf.ColorSw != c )
 				{
-					WEnk_Inf.ColorSw = num;
+					WEnk_Inf.ColorSw = c;
 					flgt = true;
 				}
 				// The menu check mirrors ColorSw after every OK, whether or not it changed.
 				ブロック塗りつぶしToolStripMenuItem.Checked = (WEnk_Inf.ColorSw == 1 ? true : false);
 				if( WEnk_Inf.CalFlag != 5 )
 				{
-					num = (drawJkn.chkCalMSw.Checked == true ? (short)1: (short)0);
-					if( WEnk_Inf.CalMSw != num )
+					c = (drawJkn.chkCalMSw.Checked == true ? (short)1: (short)0);
+					if( WEnk_Inf.CalMSw != c )
 					{
-						WEnk_Inf.CalMSw = num;
+						WEnk_Inf.CalMSw = c;
 						flgt = true;
 					}
-					num2 = (drawJkn.rdoMojiSize140.Checked == true ? 1.0: -1.0);
-					if( Math.Abs(WEnk_Inf.MojiSize[14] - num2) > 0.1 )
+					w = (drawJkn.rdoMojiSize140.Checked == true ? 1.0: -1.0);
+					if( Math.Abs(WEnk_Inf.MojiSize[14] - w) > 0.1 )
 					{
-						WEnk_Inf.MojiSize[14] = num2;
+						WEnk_Inf.MojiSize[14] = w;
 						flgt = true;
 					}
-					num = (drawJkn.chkFlagDC2.Checked == true ? (short)2: (short)0);
-					if( WEnk_Inf.FlagDC != num )
+					c = (drawJkn.chkFlagDC2.Checked == true ? (short)2: (short)0);
+					if( WEnk_Inf.FlagDC != c )
 					{
-						WEnk_Inf.FlagDC = num;
+						WEnk_Inf.FlagDC = c;
 						flgt = true;
 					}
-					num = (drawJkn.chkColorMap.Checked == true ? (short)1: (short)0);
-					if( WEnk_Inf.ColorMap != num )
+					c = (drawJkn.chkColorMap.Checked == true ? (short)1: (short)0);
+					if( WEnk_Inf.ColorMap != c )
 					{
-						WEnk_Inf.ColorMap = num;
+						WEnk_Inf.ColorMap = c;
 						flgt = true;
 					}
 					/* メニュー画面の追加，描画ROM値表示  2024/10/08 */
-					num = (drawJkn.chkDrawEnkSw0.Checked == true ? (short)1: (short)(-1));
-					if( WEnk_Inf.DrawEnkSw[0] != num )
+					c = (drawJkn.chkDrawEnkSw0.Checked == true ? (short)1: (short)(-1));
+					if( WEnk_Inf.DrawEnkSw[0] != c )
 					{
-						WEnk_Inf.DrawEnkSw[0] = num;
+						WEnk_Inf.DrawEnkSw[0] = c;
 						flgd = true;
 					}
-					num = (drawJkn.chkDrawEnkSw1.Checked == true ? (short)1: (short)(-1));
-					if( WEnk_Inf.DrawEnkSw[1] != num )
+					c = (drawJkn.chkDrawEnkSw1.Checked == true ? (short)1: (short)(-1));
+					if( WEnk_Inf.DrawEnkSw[1] != c )
 					{
-						WEnk_Inf.DrawEnkSw[1] = num;
+						WEnk_Inf.DrawEnkSw[1] = c;
 						flgd = true;
 					}
-					num = (drawJkn.chkDrawEnkSw2.Checked == true ? (short)1: (short)(-1));
-					if( WEnk_Inf.DrawEnkSw[2] != num )
+					c = (drawJkn.chkDrawEnkSw2.Checked == true ? (short)1: (short)(-1));
+					if( WEnk_Inf.DrawEnkSw[2] != c )
 					{
-						WEnk_Inf.DrawEnkSw[2] = num;
+						WEnk_Inf.DrawEnkSw[2] = c;
 						flgd = true;
 					}
-					num = (drawJkn.chkDrawEnkSw3.Checked == true ? (short)1: (short)(-1));
-					if( WEnk_Inf.DrawEnkSw[3] != num )
+					c = (drawJkn.chkDrawEnkSw3.Checked == true ? (short)1: (short)(-1));
+					if( WEnk_Inf.DrawEnkSw[3] != c )
 					{
-						WEnk_Inf.DrawEnkSw[3] = num;
+						WEnk_Inf.DrawEnkSw[3] = c;
 						flgd = true;
 					}
 					// flgd tracks only the DrawEnkSw changes, so the map answers are recomputed
@@ -664,52 +664,52 @@ namespace WENKSI
 				}
 				// Convert.ToInt16 throws OverflowException outside the short range, and also
 				// throws on text that is not a whole number.
-				num = Convert.ToInt16(drawJkn.txtDrawKeta0.Text);
-				if( WEnk_Inf.DrawKeta[0] != num )
+				c = Convert.ToInt16(drawJkn.txtDrawKeta0.Text);
+				if( WEnk_Inf.DrawKeta[0] != c )
 				{
-					WEnk_Inf.DrawKeta[0] = num;
+					WEnk_Inf.DrawKeta[0] = c;
 					flgt = true;
 				}
-				num = Convert.ToInt16(drawJkn.txtDrawKeta1.Text);
-				if( WEnk_Inf.DrawKeta[1] != num )
+				c = Convert.ToInt16(drawJkn.txtDrawKeta1.Text);
+				if( WEnk_Inf.DrawKeta[1] != c )
 				{
-					WEnk_Inf.DrawKeta[1] = num;
+					WEnk_Inf.DrawKeta[1] = c;
 					flgt = true;
 				}
-				num = Convert.ToInt16(drawJkn.txtDrawKeta2.Text);
-				if( WEnk_Inf.DrawKeta[2] != num )
+				c = Convert.ToInt16(drawJkn.txtDrawKeta2.Text);
+				if( WEnk_Inf.DrawKeta[2] != c )
 				{
-					WEnk_Inf.DrawKeta[2] = num;
+					WEnk_Inf.DrawKeta[2] = c;
 					flgt = true;
 				}
-				num = Convert.ToInt16(drawJkn.txtDrawKeta3.Text);
-				if( WEnk_Inf.DrawKeta[3] != num )
+				c = Convert.ToInt16(drawJkn.txtDrawKeta3.Text);
+				if( WEnk_Inf.DrawKeta[3] != c )
 				{
-					WEnk_Inf.DrawKeta[3] = num;
+					WEnk_Inf.DrawKeta[3] = c;
 					flgt = true;
 				}
-				num = Convert.ToInt16(drawJkn.txtDrawKeta4.Text);
-				if( WEnk_Inf.DrawKeta[4] != num )
+				c = Convert.ToInt16(drawJkn.txtDrawKeta4.Text);
+				if( WEnk_Inf.DrawKeta[4] != c )
 				{
-					WEnk_Inf.DrawKeta[4] = num;
+					WEnk_Inf.DrawKeta[4] = c;
 					flgt = true;
 				}
-				num = Convert.ToInt16(drawJkn.txtDrawKeta5.Text);
-				if( WEnk_Inf.DrawKeta[5] != num )
+				c = Convert.ToInt16(drawJkn.txtDrawKeta5.Text);
+				if( WEnk_Inf.DrawKeta[5] != c )
 				{
-					WEnk_Inf.DrawKeta[5] = num;
+					WEnk_Inf.DrawKeta[5] = c;
 					flgt = true;
 				}
-				num = Convert.ToInt16(drawJkn.txtDrawKeta6.Text);
-				if( WEnk_Inf.DrawKeta[6] != num )
+				c = Convert.ToInt16(drawJkn.txtDrawKeta6.Text);
+				if( WEnk_Inf.DrawKeta[6] != c )
 				{
-					WEnk_Inf.DrawKeta[6] = num;
+					WEnk_Inf.DrawKeta[6] = c;
 					flgt = true;
 				}
-				num = Convert.ToInt16(drawJkn.txtDrawKeta7.Text);
-				if( WEnk_Inf.DrawKeta[7] != num )
+				c = Convert.ToInt16(drawJkn.txtDrawKeta7.Text);
+				if( WEnk_Inf.DrawKeta[7] != c )
 				{
-					WEnk_Inf.DrawKeta[7] = num;
+					WEnk_Inf.DrawKeta[7] = c;
 					flgt = true;
 				}
 
@@ -724,24 +724,24 @@ namespace WENKSI
 				// This matches the radio mapping above, where the third button stores 0.
 				if( WEnk_Inf.FormSize == 1 )
 				{
-					inum = 210 - top;
+					t = 210 - top;
 					j = 297 - left;
 				}
 				else if( WEnk_Inf.FormSize == 2 )
 				{
-					inum = 257 - top;
+					t = 257 - top;
 					j = 364 - left;
 				}
 				else
 				{
-					inum = 297 - top;
+					t = 297 - top;
 					j = 420 - left;
 				}
 				// Oversized margins would give a negative drawing size; both dimensions are
 				// clamped to zero instead.
-				if( inum < 0 )
+				if( t < 0 )
 				{
-					inum = 0;
+					t = 0;
 				}
 				if( j < 0 )
 				{
@@ -749,9 +749,9 @@ namespace WENKSI
 				}
 				// The derived height and width count as changes too, so a paper or margin change
 				// always marks the data unsaved even when no field was edited directly.
-				if( WEnk_Inf.ZumenHight != inum )
+				if( WEnk_Inf.ZumenHight != t )
 				{
-					WEnk_Inf.ZumenHight = inum;
+					WEnk_Inf.ZumenHight = t;
 					flgt = true;
 				}
 				if( WEnk_Inf.ZumenWidth != j )
