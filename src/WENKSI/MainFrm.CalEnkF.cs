@@ -84,7 +84,7 @@ namespace WENKSI
 			CBlockZokusei Bzoku;
 			for (int a = 0; a < Block.GetCount(); a++)
 			{
-				Bzoku = (CBlockZokusei) Block.GetZokusei(a);
+				Bzoku = Block.GetZokusei(a);
 				if (Bzoku.GetPenNo() >= 0		// 要素有り
 				 && (Bzoku.GetWaterSw() == 1		// 全体系
 				  || Bzoku.GetWaterSw() == 2) ) {	// 残留系
@@ -115,7 +115,7 @@ namespace WENKSI
 			minX=99999999.9; maxX=-99999999.9; minY=99999999.9; maxY=-99999999.9; MinFF=999999.9 ; MaxFF=-999999.9 ;
 			for (a = 0; a < DigitalMap.GetCount(); a++)
 			{
-				CalVal = (CCalValue) DigitalMap.GetValue(a);
+				CalVal = DigitalMap.GetValue(a);
 				if (CalVal.GetDM() == 1)
 				{
 					XY = CalVal.GetCXY();
@@ -167,11 +167,11 @@ namespace WENKSI
 					  && map[a + 1, b - 1] >= 0 && map[a + 1, b] >= 0 && map[a + 1, b + 1] >= 0 )
 					{
 
-						CalVal = (CCalValue) DigitalMap.GetValue(map[a,b]) ;
+						CalVal = DigitalMap.GetValue(map[a,b]) ;
 						sa = CalVal.GetFF() + 0.00001;
-						if (sa < ((CCalValue) DigitalMap.GetValue(map[a - 1, b - 1])).GetFF() && sa < ((CCalValue) DigitalMap.GetValue(map[a - 1, b + 0])).GetFF() && sa < ((CCalValue) DigitalMap.GetValue(map[a - 1, b + 1])).GetFF()
-						 && sa < ((CCalValue) DigitalMap.GetValue(map[a + 0, b - 1])).GetFF() && sa < ((CCalValue) DigitalMap.GetValue(map[a + 0, b + 1])).GetFF()
-						 && sa < ((CCalValue) DigitalMap.GetValue(map[a + 1, b - 1])).GetFF() && sa < ((CCalValue) DigitalMap.GetValue(map[a + 1, b + 0])).GetFF() && sa < ((CCalValue) DigitalMap.GetValue(map[a + 1, b + 1])).GetFF()) {
+						if (sa < (DigitalMap.GetValue(map[a - 1, b - 1])).GetFF() && sa < (DigitalMap.GetValue(map[a - 1, b + 0])).GetFF() && sa < (DigitalMap.GetValue(map[a - 1, b + 1])).GetFF()
+						 && sa < (DigitalMap.GetValue(map[a + 0, b - 1])).GetFF() && sa < (DigitalMap.GetValue(map[a + 0, b + 1])).GetFF()
+						 && sa < (DigitalMap.GetValue(map[a + 1, b - 1])).GetFF() && sa < (DigitalMap.GetValue(map[a + 1, b + 0])).GetFF() && sa < (DigitalMap.GetValue(map[a + 1, b + 1])).GetFF()) {
 						CalVal.SetKindFSw(0);
 						}
 					}
@@ -195,7 +195,7 @@ namespace WENKSI
 			if (WEnk_Inf.CalFlag != 2 && WEnk_Inf.CalFlag != 4)	return okNos ;
 			for (int a=0; a < DgtalMap_B.GetCount() ; a++)
 			{
-				CalVal = (CCalValue) DgtalMap_B.GetValue(a);
+				CalVal = DgtalMap_B.GetValue(a);
 				if (CalVal.GetDM() != 1)	continue ;
 				XY = CalVal.GetCXY() ;
 				// A B point that falls on a main-map point is hidden (DrawFSw -1), and the
@@ -370,7 +370,7 @@ namespace WENKSI
 											if (Math.Abs(CalKoten.XY[a].y - CalKoten.XY[a + 1].y) < 0.0000001)	continue;// ３２対策
 											for (tCnt = 0; tCnt < Line.GetCount(); tCnt++)
 											{
-												Lzoko = (CLineZokusei) Line.GetZokusei(tCnt);
+												Lzoko = Line.GetZokusei(tCnt);
 												if (Lzoko.GetFlag() < 0)			continue;				// [1] 無し
 												if (Lzoko.GetFlag()  != 2)			continue;// L_FLAG_KOTEN 交点探索線
 												SXY = Sokuten.GetZokusei(Lzoko.GetPnoSt()).GetPoint();	//交点探索線始点座標
@@ -399,7 +399,7 @@ namespace WENKSI
 											CalWork.Initial();
 											continue;
 										}
-										Bzoko = (CBlockZokusei) Block.GetZokusei(CalKoten.BlkNo[a]);
+										Bzoko = Block.GetZokusei(CalKoten.BlkNo[a]);
 										if (Bzoko.GetWaterSw()==1)	// 全体系
 										{
 											cal_ans_cv(KtSw, blkcnt, blkno);
@@ -484,7 +484,7 @@ namespace WENKSI
 													XY2.y = enk_XY(XY2.x, CalWork.CXY.x, CalWork.CXY.y, CalWork.RR);
 													for (tCnt = 0; tCnt < Line.GetCount(); tCnt++)
 													{
-														Lzoko = (CLineZokusei) Line.GetZokusei(tCnt);
+														Lzoko = Line.GetZokusei(tCnt);
 														if (Lzoko.GetFlag() < 0)		continue;				// [1] 無し
 														if (Lzoko.GetFlag()  != 2)		continue;// L_FLAG_KOTEN 交点探索線
 														SXY = Sokuten.GetZokusei(Lzoko.GetPnoSt()).GetPoint();	//交点探索線始点座標
@@ -510,7 +510,7 @@ namespace WENKSI
 													for (tCnt = 0; tCnt < Block.GetCount(); tCnt++)
 													{
 														CalBAtusa[tCnt].Initial();
-														Bzoko = (CBlockZokusei) Block.GetZokusei(tCnt);
+														Bzoko = Block.GetZokusei(tCnt);
 														if (Bzoko.GetPenNo() < 0)			continue;	// [1] 無し
 														if (Bzoko.GetXYMin().x + 0.0000001 > CGXY.x)	continue;	// [2] 右端が測線左側
 														if (Bzoko.GetXYMax().x - 0.0000001 < CGXY.x)	continue;	// [3] 左端が測線右側
@@ -530,7 +530,7 @@ namespace WENKSI
 													if (CalWork.SLXY.x < XY.x)	CalWork.SLXY = XY;
 													if (CalWork.ELXY.x > XY2.x)	CalWork.ELXY = XY2;
 
-													Bzoko = (CBlockZokusei) Block.GetZokusei(CalKoten.BlkNo[a]);
+													Bzoko = Block.GetZokusei(CalKoten.BlkNo[a]);
 													if (Bzoko.GetWaterSw() != 1 && Bzoko.GetWaterSw() != 2)	// 全体系、残留系以外
 													{
 														if (CalWork.SGXY.x < XY.x)	CalWork.SGXY = XY;

@@ -164,7 +164,7 @@ namespace WENKSI
                                           //３：ｙ軸左辺  ４：ｙ軸右辺
                             return;      //５：右下りの線  ６：右上りの線
                         Sels_Lno[Sel_Lno] = 1;
-                        lns = (CLineZokusei)Line.GetZokusei(Sel_Lno);
+                        lns = Line.GetZokusei(Sel_Lno);
                         p1 = (CPointD)(Sokuten.GetZokusei(lns.GetPnoSt())).GetPoint();
                         p2 = (CPointD)(Sokuten.GetZokusei(lns.GetPnoEd())).GetPoint();
                         double dy1, dy2;
@@ -192,7 +192,7 @@ namespace WENKSI
                         pictureBox1.Refresh();
                         break;
                     case 91:
-                        lns = (CLineZokusei)Line.GetZokusei(Sel_Lno);
+                        lns = Line.GetZokusei(Sel_Lno);
                         //マウスで測点指定：線分とつながる測点
                         //  ID取得（測点ポイント座標からの場合）
                         pn = Sokuten.SelSokuten(x, y);
@@ -453,8 +453,8 @@ namespace WENKSI
                         //５：右下りの線  ６：右上りの線
                         if (sel_line2 == Sel_Lno)
                             return;
-                        lns = (CLineZokusei)Line.GetZokusei(Sel_Lno);
-                        ln2 = (CLineZokusei)Line.GetZokusei(sel_line2);
+                        lns = Line.GetZokusei(Sel_Lno);
+                        ln2 = Line.GetZokusei(sel_line2);
                         //２線分が測点を共有しているか調べる
                         if (lns.GetPnoSt() != ln2.GetPnoSt() &&
                             lns.GetPnoSt() != ln2.GetPnoEd() &&
@@ -516,7 +516,7 @@ namespace WENKSI
                     case 95:
                         // Splits the selected line at a picked point zk. The existing line becomes
                         // pn-zk and a copy becomes zk-pn2.
-                        lns = (CLineZokusei)Line.GetZokusei(Sel_Lno);
+                        lns = Line.GetZokusei(Sel_Lno);
                         pn = (Int16)lns.GetPnoSt();
                         pn2 = (Int16)lns.GetPnoEd();
                         //マウスで位置指定：世界座標
@@ -532,7 +532,7 @@ namespace WENKSI
                         if (Line.ChkLine(zk, pn2, 1) < 0) return;
                         // The copy keeps the original line's attributes. Only its endpoints are
                         // replaced.
-                        ln3 = (CLineZokusei)Line.GetCopy(Sel_Lno);
+                        ln3 = Line.GetCopy(Sel_Lno);
                         ln3.SetPnoSt(Math.Min(zk, pn2));
                         ln3.SetPnoEd(Math.Max(zk, pn2));
                         if (Line.AddLine(ln3) < 0)
@@ -573,8 +573,8 @@ namespace WENKSI
                         //５：右下りの線  ６：右上りの線
                         if (sel_line3 == Sel_Lno)
                             return;
-                        lns = (CLineZokusei)Line.GetZokusei(Sel_Lno);
-                        ln2 = (CLineZokusei)Line.GetZokusei(sel_line3);
+                        lns = Line.GetZokusei(Sel_Lno);
+                        ln2 = Line.GetZokusei(sel_line3);
                         int p1pn1, p1pn2, p2pn1, p2pn2, ck;
                         p1pn1 = (Int16)lns.GetPnoSt();
                         p1pn2 = (Int16)lns.GetPnoEd();
@@ -586,10 +586,10 @@ namespace WENKSI
                         {
                             return;
                         }
-                        p1 = (CPointD)Sokuten.GetZokusei(p1pn1).GetPoint();
-                        p2 = (CPointD)Sokuten.GetZokusei(p1pn2).GetPoint();
-                        p3 = (CPointD)Sokuten.GetZokusei(p2pn1).GetPoint();
-                        tt1 = (CPointD)Sokuten.GetZokusei(p2pn2).GetPoint();
+                        p1 = Sokuten.GetZokusei(p1pn1).GetPoint();
+                        p2 = Sokuten.GetZokusei(p1pn2).GetPoint();
+                        p3 = Sokuten.GetZokusei(p2pn1).GetPoint();
+                        tt1 = Sokuten.GetZokusei(p2pn2).GetPoint();
                         ck = GlobalObjects.dcal_ktn(p1.x, p1.y, p2.x, p2.y,
                             p3.x, p3.y, tt1.x, tt1.y, out sp1.x, out sp1.y);
                         // A negative ck means no usable intersection. The value of ck (0, 1 or 2)
@@ -613,8 +613,8 @@ namespace WENKSI
                         }
                         else
                         {
-                            zsk = (CSokutenZokusei)Sokuten.GetZokusei(Sel_Pno);
-                            tt2 = (CPointD)zsk.GetPoint();
+                            zsk = Sokuten.GetZokusei(Sel_Pno);
+                            tt2 = zsk.GetPoint();
                             zsk.SetPoint(new CPointD(sp1.x, sp1.y));
                             pn = Sel_Pno;
                         }
@@ -716,16 +716,16 @@ namespace WENKSI
                     //--------------//
                     case 606:
                     case 609:
-                        lns = (CLineZokusei)Line.GetZokusei(Sel_Lno);
+                        lns = Line.GetZokusei(Sel_Lno);
                         p1pn1  = (Int16)lns.GetPnoSt();
                         p1pn2  = (Int16)lns.GetPnoEd();
                         //垂線の足を求める：指定測点から選択線分へ下ろした垂線
                         pn = Sokuten.SelSokuten(x, y);
                         if (pn < 0) return;
                         if (pn == p1pn1 || pn == p1pn2) return;
-                        p3  = (CPointD)Sokuten.GetZokusei(pn).GetPoint();
-                        tt1 = (CPointD)Sokuten.GetZokusei(p1pn1).GetPoint();
-                        tt2 = (CPointD)Sokuten.GetZokusei(p1pn2).GetPoint();
+                        p3  = Sokuten.GetZokusei(pn).GetPoint();
+                        tt1 = Sokuten.GetZokusei(p1pn1).GetPoint();
+                        tt2 = Sokuten.GetZokusei(p1pn2).GetPoint();
                         // Finds the foot of the perpendicular from point pn to the selected line.
                         // Only ck == 0 splits the line below.
                         ck = GlobalObjects.dcal_asi(tt1.x, tt1.y, tt2.x, tt2.y,
@@ -747,8 +747,8 @@ namespace WENKSI
                             // The move variant keeps the old position in tt1. tt1 was used above
                             // as a line endpoint, so it is reused here only after dcal_asi has
                             // run.
-                            zsk = (CSokutenZokusei)Sokuten.GetZokusei(Sel_Pno);
-                            tt1 = (CPointD)zsk.GetPoint();
+                            zsk = Sokuten.GetZokusei(Sel_Pno);
+                            tt1 = zsk.GetPoint();
                             zsk.SetPoint(new CPointD(sp2.x, sp2.y));
                             pn2 = Sel_Pno;
                         }
@@ -832,21 +832,21 @@ namespace WENKSI
                     case 616:
                     case 619:
                     case 614:
-                        lns = (CLineZokusei)Line.GetZokusei(Sel_Lno);
+                        lns = Line.GetZokusei(Sel_Lno);
                         p1pn1 = (Int16)lns.GetPnoSt();
                         p1pn2 = (Int16)lns.GetPnoEd();
                         //交点を求める：選択線分と指定測点を通る線
                         pn = Sokuten.SelSokuten(x, y);
                         if (pn < 0) return;
                         if (pn == p1pn1 || pn == p1pn2) return;
-                        p3  = (CPointD)Sokuten.GetZokusei(pn).GetPoint();
+                        p3  = Sokuten.GetZokusei(pn).GetPoint();
                         // Modes 611 and 614 intersect the line with a horizontal line through the
                         // picked point's y. Modes 616 and 619 use a vertical line through its x.
                         // Each helper line is padded by 1 beyond the segment's range.
                         if (Disp_Sw[0] == 611 || Disp_Sw[0] == 614)
                         {
-                            p1 = (CPointD)Sokuten.GetZokusei(p1pn1).GetPoint();
-                            p2 = (CPointD)Sokuten.GetZokusei(p1pn2).GetPoint();
+                            p1 = Sokuten.GetZokusei(p1pn1).GetPoint();
+                            p2 = Sokuten.GetZokusei(p1pn2).GetPoint();
                             //指定測点のy座標を通る線との交点
                             ck = GlobalObjects.dcal_ktn(p1.x, p1.y, p2.x, p2.y, Math.Min(p1.x, p2.x) - 1, p3.y,
                                                                                 Math.Max(p1.x, p2.x) + 1, p3.y,
@@ -854,8 +854,8 @@ namespace WENKSI
                         }
                         else
                         {
-                            p2 = (CPointD)Sokuten.GetZokusei(p1pn1).GetPoint();
-                            p1 = (CPointD)Sokuten.GetZokusei(p1pn2).GetPoint();
+                            p2 = Sokuten.GetZokusei(p1pn1).GetPoint();
+                            p1 = Sokuten.GetZokusei(p1pn2).GetPoint();
                             //指定測点のx座標を通る線との交点
                             ck = GlobalObjects.dcal_ktn(p2.x, p2.y, p1.x, p1.y, p3.x, Math.Min(p2.y, p1.y) - 1,
                                                                                 p3.x, Math.Max(p2.y, p1.y) + 1,
@@ -877,8 +877,8 @@ namespace WENKSI
                         }
                         else
                         {
-                            zsk = (CSokutenZokusei)Sokuten.GetZokusei(Sel_Pno);
-                            tt1 = (CPointD)zsk.GetPoint();
+                            zsk = Sokuten.GetZokusei(Sel_Pno);
+                            tt1 = zsk.GetPoint();
                             zsk.SetPoint(new CPointD(sp2.x, sp2.y));
                             pn2 = Sel_Pno;
                         }
@@ -1019,7 +1019,7 @@ namespace WENKSI
                         for (j = 0; j < Sokuten.GetCount() + 1; j++) bblock[j] = 0;
                         for (j = 0; j < Line.GetCount(); j++) lblock[j] = 0;
                         ChkLPInfo(1);
-                        bks = (CBlockZokusei)Block.GetZokusei(Sel_Bno);
+                        bks = Block.GetZokusei(Sel_Bno);
                         blcnt = get_BlkArea(bblock, lblock, bks.GetPoint().x, bks.GetPoint().y);
                         for (i = 0; i < blcnt; i++)
                         {
@@ -1047,7 +1047,7 @@ namespace WENKSI
                         {//ブロック部分を選択線にする
                             Sels_Lno[lline4[j2]] = 1;
                         }
-                        bks = (CBlockZokusei)Block.GetZokusei(Sel_Bno);
+                        bks = Block.GetZokusei(Sel_Bno);
                         bks.SetPoint(new CPointD(x, y));
                         PltDatClr();
                         DataFlag = true;
@@ -1061,7 +1061,7 @@ namespace WENKSI
                         for (j = 0; j < Sokuten.GetCount() + 1; j++) bblock[j] = 0;
                         for (j = 0; j < Line.GetCount(); j++) lblock[j] = 0;
                         ChkLPInfo(1);
-                        bks = (CBlockZokusei)Block.GetZokusei(Sel_Bno);
+                        bks = Block.GetZokusei(Sel_Bno);
                         blcnt = get_BlkArea(bblock, lblock, bks.GetPoint().x, bks.GetPoint().y);
                         for (i = 0; i < blcnt; i++)
                         {
@@ -1099,14 +1099,14 @@ namespace WENKSI
                         // switches to 36. Later clicks only reposition that copy.
                         if (Disp_Sw[0] == 35)
                         {
-                            bl = (CBlockZokusei)Block.GetCopy(Sel_Bno);
+                            bl = Block.GetCopy(Sel_Bno);
                             j4 = Block.AddBlock(bl);
                             if (j4 < 0)
                                 return;
                             Sel_Bno = j4;
                             Disp_Sw[0] = 36;
                         }
-                        bl = (CBlockZokusei)Block.GetZokusei(Sel_Bno);
+                        bl = Block.GetZokusei(Sel_Bno);
                         bl.SetPoint(new CPointD(x, y));
                         bl.SetDrawXY(new CPointD(x, y));
                         for (j3 = 0; j3 < Line.GetMaxCount(); j3++)
@@ -1132,7 +1132,7 @@ namespace WENKSI
                         for (j = 0; j < Sokuten.GetCount() + 1; j++) bblock[j] = 0;
                         for (j = 0; j < Line.GetCount(); j++) lblock[j] = 0;
                         ChkLPInfo(1);
-                        bks = (CBlockZokusei)Block.GetZokusei(Sel_Bno);
+                        bks = Block.GetZokusei(Sel_Bno);
                         blcnt = get_BlkArea(bblock, lblock, bks.GetPoint().x, bks.GetPoint().y);
                         for (i = 0; i < blcnt; i++)
                         {
@@ -1193,7 +1193,7 @@ namespace WENKSI
                         sui120 = Sel_Line_Sw(x, y, 1); //０：ｘ軸上辺  １：ｙ軸右辺 ・・・
                         if (sui120 < 0)       //０：ｘ軸下辺  ２：ｘ軸上辺
                             return;				//３：ｙ軸左辺  ４：ｙ軸右辺
-                        sui120i = (CLineZokusei)Line.GetZokusei(sui120);
+                        sui120i = Line.GetZokusei(sui120);
                         // Toggles between -1 and 1. Any other value becomes -1.
                         if (sui120i.GetDrawSw() == -1)
                         {
@@ -1208,7 +1208,7 @@ namespace WENKSI
                         break;
                     case 131:
                     case 136:
-                        bks = (CBlockZokusei)Block.GetZokusei(Sel_Bno);
+                        bks = Block.GetZokusei(Sel_Bno);
                         mx = WEnk_Inf.ZumenWidth * 0.5 * WEnk_Inf.ZumenScale / 1000;
                         my = WEnk_Inf.ZumenHight * 0.5 * WEnk_Inf.ZumenScale / 1000;
                         if (x < (WEnk_Inf.ZumenX - mx) || x > (WEnk_Inf.ZumenX + mx)
@@ -1407,7 +1407,7 @@ namespace WENKSI
                         CCalValue calv1;
                         selmap1 = DigitalMap.SelValue(x, y);
                         if (selmap1 < 0) return;
-                        calv1 = (CCalValue)DigitalMap.GetValue(selmap1);
+                        calv1 = DigitalMap.GetValue(selmap1);
                         // A click on the table whose centre matches CalMinF is ignored.
                         if (Math.Abs((calv1.GetCXY()).x - (CalMinF.GetCXY()).x) < 0.00001
                          && Math.Abs((calv1.GetCXY()).y - (CalMinF.GetCXY()).y) < 0.00001)
@@ -1430,7 +1430,7 @@ namespace WENKSI
                         break;
                     case 506:
                         CCalValue calv2;
-                        calv2 = (CCalValue)DigitalMap.GetValue(Sel_Cno);
+                        calv2 = DigitalMap.GetValue(Sel_Cno);
                         mx = WEnk_Inf.ZumenWidth * 0.5 * WEnk_Inf.ZumenScale / 1000;
                         my = WEnk_Inf.ZumenHight * 0.5 * WEnk_Inf.ZumenScale / 1000;
                         if (x < (WEnk_Inf.ZumenX - mx) || x > (WEnk_Inf.ZumenX + mx)
