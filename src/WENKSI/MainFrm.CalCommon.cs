@@ -54,8 +54,8 @@ namespace WENKSI
 			}
 			// SR and ER are converted from radians to degrees in place, so a second call on the
 			// same CalWork would convert them again.
-			this.CalWork.SR *= 57.29577951308232;
-			this.CalWork.ER *= 57.29577951308232;
+			this.CalWork.SR *= 180.0 / Math.PI;
+			this.CalWork.ER *= 180.0 / Math.PI;
 			file1.Write("{0},{1},{2},{3},{4},{5},{6},", new object[]
 			{
 				this.CalWork.CXY.x,
@@ -337,7 +337,7 @@ namespace WENKSI
 			}
 			else
 			{
-				result = cy + (xx - cx) * Math.Tan(cr * 3.1415926535897931 / 180.0);
+				result = cy + (xx - cx) * Math.Tan(cr * Math.PI / 180.0);
 			}
 			return result;
 		}
