@@ -22,12 +22,14 @@ namespace WENKSI
         }
 
         /// <summary>
-        /// Shallow copy: the clone shares the LineNo array with the original, so SetLineNo on
-        /// either changes both. SetCopy copies element by element to avoid that.
+        /// The clone gets its own copy of the LineNo array, so SetLineNo on one leaves the other
+        /// as it was.
         /// </summary>
         public CSokutenZokusei Clone()
         {
-            return (CSokutenZokusei)this.MemberwiseClone();
+            CSokutenZokusei cp = (CSokutenZokusei)this.MemberwiseClone();
+            cp.LineNo = (int[])LineNo.Clone();
+            return cp;
         }
 
         public void Initial()
@@ -143,15 +145,7 @@ namespace WENKSI
 
         public CSokutenZokusei GetCopy(int pn)
         {
-            CSokutenZokusei src = Point[pn];
-            CSokutenZokusei cp = new CSokutenZokusei();
-            cp.SetPoint(src.GetPoint());
-            cp.SetPenNo(src.GetPenNo());
-            for (int i = 0; i < src.GetLineCnt(); i++)
-            {
-                cp.SetLineNo(src.GetLineNo(i));
-            }
-            return cp;
+            return Point[pn].Clone();
         }
 
         public void SetCopy(int pn, CSokutenZokusei pz)
