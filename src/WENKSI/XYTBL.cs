@@ -228,7 +228,6 @@ public partial class XYTBL : Form
         try
         {
             using StreamReader streamReader = new StreamReader(openFileDialog1.FileName, System.Text.Encoding.GetEncoding("Shift_JIS"));
-            dgvSokuten.Rows.Clear();
             int cnt = 0;
             while (streamReader.Peek() >= 0)
             {
@@ -243,13 +242,15 @@ public partial class XYTBL : Form
                 if (!(line.Trim() == "") && !(line.Trim() == ","))
                 {
                     // Each non-blank line needs at least two fields, X first. A line with no comma
-                    // throws and ends up in the error message below. Extra fields are ignored.
+                    // throws and ends up in the error message below, with the grid left as it was.
+                    // Extra fields are ignored.
                     string[] fields = line.Split(',');
                     xy[cnt] = new CPointD(GlobalObjects.conv_stod(fields[0]), GlobalObjects.conv_stod(fields[1]));
                 }
                 cnt++;
             }
             // The +1 leaves room for the new-entry row.
+            dgvSokuten.Rows.Clear();
             dgvSokuten.RowCount = cnt + 1;
             for (int i = 0; i < cnt; i++)
             {

@@ -27,6 +27,10 @@ namespace WENKSI.Tests
                     SetRow(dlg.dgvSokuten, 0, "PointX", "-99", "PointY", "-99");
                     Ui.Answer(() => Ui.Call(dlg, "btnCsvIn_Click", null, System.EventArgs.Empty), file: csv);
                     Assert.Equal("0.0000", dlg.dgvSokuten.Rows[0].Cells["PointX"].Value);
+                    File.WriteAllLines(csv, new[] { "1,2", "3", "5,6" });   // a line with no comma
+                    Assert.Contains("CSVファイルを読み込めません。", Ui.Answer(() => Ui.Call(dlg, "btnCsvIn_Click", null, System.EventArgs.Empty), file: csv)[0]);
+                    Assert.Equal(9, dlg.dgvSokuten.RowCount);
+                    Assert.Equal("30.0000", dlg.dgvSokuten.Rows[1].Cells["PointX"].Value);
                     SetRow(dlg.dgvSokuten, dlg.dgvSokuten.Rows.Add(), "PointX", "40.5", "PointY", "2.25");
                     dlg.dgvSokuten.Invalidate();
                     Application.DoEvents();     // RowPostPaint numbers the rows
