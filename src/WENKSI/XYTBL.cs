@@ -249,8 +249,8 @@ public partial class XYTBL : Form
                 }
                 cnt++;
             }
-            // The +1 leaves room for the new-entry row.
             dgvSokuten.Rows.Clear();
+            // The +1 leaves room for the new-entry row.
             dgvSokuten.RowCount = cnt + 1;
             for (int i = 0; i < cnt; i++)
             {
